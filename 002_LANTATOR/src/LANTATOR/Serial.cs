@@ -1,0 +1,14 @@
+namespace LANTATOR
+{
+    public class Serial
+    {
+        /// <summary>
+        /// One file queued for upload, with its test type and path.
+        /// </summary>
+        public struct UploadInfo
+        {
+            public TestTypes type;
+            public string path;
+        }
+    }
+}
