@@ -10,9 +10,7 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraPivotGrid;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
-using CdrvLibNet.Data.Utils;
 using LANTATOR.Properties;
-using MathHelper = LANTATOR.Utilities.MathHelper;
 using System.Linq;
 
 namespace LANTATOR

@@ -7,7 +7,6 @@ using System.Reflection;
 using System.Globalization;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Layout;
-using LANTATOR.SSI;
 
 namespace LANTATOR
 {

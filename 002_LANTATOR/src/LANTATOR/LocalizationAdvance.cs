@@ -1,6 +1,6 @@
 using System;
 using DevExpress.XtraGrid.Localization;
-using Utilities;
+using static LANTATOR.Utilities;
 
 namespace LANTATOR
 {
@@ -39,7 +39,7 @@ namespace LANTATOR
                     localizedString = TS.Or;
                     break;
                 case GridStringId.GridGroupPanelText:
-                    localizedString = TS.Diagdrop;
+                    localizedString = TS.DragColumnHeaderGroupBy;
                     break;
                 case GridStringId.MenuColumnShowGroupedColumns:
                     localizedString = "Verstecke Gruppierung Box";

@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using LANTATOR.Utilities;
+using static LANTATOR.Utilities;
 
 namespace LANTATOR
 {

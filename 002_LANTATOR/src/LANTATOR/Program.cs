@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using LANTATOR.Model;
 using LANTATOR.Views;
 
 namespace LANTATOR
@@ -36,7 +35,7 @@ namespace LANTATOR
             if (!createdNew)
             {
                 // No is the default button, so Enter exits.
-                if (DevExpress.XtraEditors.XtraMessageBox.Show(Utilities.TS.OneIDCInsRunAreYoSure, Utilities.TS.MultipleInstances, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.No)
+                if (DevExpress.XtraEditors.XtraMessageBox.Show(Utilities.TS.OneRALMETECInsRunAreYoSure, Utilities.TS.MultipleInstances, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.No)
                     return;
             }
             

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using DevExpress.XtraReports.UI;
-using Transfer_Data;
 using System.Reflection;
 using System.Data;
 using System.Collections.Generic;

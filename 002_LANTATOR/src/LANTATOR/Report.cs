@@ -644,7 +644,7 @@ namespace LANTATOR
                 R.g.DrawString(R.TS.sCompany + data.CompanyName, printFont, Black, R.xPos, R.yPos);
                 R.xPos = R.l.rightCol;
                 // Shows Major.Minor.Build; the revision number is left out.
-                Version version = Assembly.GetExecutingAssembly().GetName().Version;
+                System.Version version = Assembly.GetExecutingAssembly().GetName().Version;
                 string vers = R.TS.Version + ": " + version.Major.ToString() + '.' + version.Minor.ToString() + '.' + version.Build.ToString(); ;
                 R.g.DrawString(vers, printFont, Black, R.xPos, R.yPos);
                 R.yPos += printFont.GetHeight(R.g);

@@ -4,7 +4,7 @@ using System.Linq;
 
 namespace LANTATOR
 {
-    class SubTestQueryHelper
+    partial class SubTestQueryHelper
     {
         /// <summary>
         /// Returns an empty string when desc is null or does not split on '|' into exactly five

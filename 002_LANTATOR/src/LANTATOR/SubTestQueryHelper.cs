@@ -1,4 +1,3 @@
-using LRS.PassFail;
 using System;
 using System.Linq;
 

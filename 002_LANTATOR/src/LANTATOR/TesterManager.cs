@@ -2,8 +2,7 @@ using System;
 using System.Text;
 using System.Collections;
 using System.Collections.Generic;
-using Lantek;
-using CdrvLibNet;
+using static LANTATOR.Lantek;
 using Microsoft.Win32;
 using System.Management;
 

@@ -8,7 +8,6 @@ using System.Drawing;
 using System.IO;
 
 using Microsoft.Win32;
-using CdrvLibNet;
 
 using LANTATOR.Properties;
 

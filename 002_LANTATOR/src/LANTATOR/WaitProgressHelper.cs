@@ -1,7 +1,7 @@
 using DevExpress.XtraSplashScreen;
 using System;
 using System.IO;
-using Utilities;
+using static LANTATOR.Utilities;
 namespace LANTATOR
 {
     /// <summary>

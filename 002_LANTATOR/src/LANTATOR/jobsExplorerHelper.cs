@@ -5,7 +5,6 @@ using DevExpress.XtraTreeList.Nodes;
 using System.IO;
 using System.Drawing;
 using System.Data;
-using LANTATOR.DB;
 using DevExpress.Skins;
 
 namespace LANTATOR

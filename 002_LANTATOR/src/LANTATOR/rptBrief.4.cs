@@ -126,19 +126,12 @@ namespace LANTATOR
         #endregion
 
         #region Helper Props
+        private bool bh, bi, bq; private string bj, bs; private DataTable bo; private List<string> bp;
         public bool IsLanTEKI { get { return bh; } set { bh = value; } }
 
         public bool AddCalibrationDate { get { return bi; } set { bi = value; } }
 
         public string _validSubTests { get { return bj; } set { bj = value; } }
-        public string _validPairs { set { bk = value; } get { return bk; } }
-
-        public DataTable _pairDataTable { set { bl = value; } get { return bl; } }
-
-        public DataTable PairsTable { set { bm = value; } get { return bm; } }
-
-        public string TestIDCSV { set { bn = value; } get { return bn; } }
-
         public DataTable _summaryTable { set { bo = value; } get { return bo; } }
 
         public List<string> _subTestValidPairsBeforeRelevance { set { bp = value; } get { return bp; } }

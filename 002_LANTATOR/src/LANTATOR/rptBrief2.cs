@@ -9,9 +9,6 @@ using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraReports.UI;
 using LANTATOR.Properties;
-using Tester.Globals;
-using Tester.Lantek3.Converter;
-using Tester.Utilities;
 
 namespace LANTATOR
 {
@@ -532,7 +529,7 @@ namespace LANTATOR
                     this.xrSubreportLantekFiber.Visible = true;
                     this.xrLantekTDR.ReportSource.DataSource = null;
                     ReportSourceLantekFiber_DataSourceDemanded(row);
-                    this.cellMFGDB.Text = Tester.Globals.Utilities.TS.TestType + ":";
+                    this.cellMFGDB.Text = Utilities.TS.TestType + ":";
                     this.lblCodeName.DataBindings.Clear();
                     // For fiber tests, the code-name cell shows the test type. The twisted-pair
                     // branch binds it to the cable name instead.
@@ -558,7 +555,7 @@ namespace LANTATOR
                     this.xrSubreportLantekFiber.ReportSource.DataSource = null;
                     this.xrLantekTDR.ReportSource.DataSource = null;
                     PopulateTwistedPairReport(row);
-                    this.cellMFGDB.Text = Tester.Globals.Utilities.TS.sMFGDB + ":";
+                    this.cellMFGDB.Text = Utilities.TS.sMFGDB + ":";
                     this.lblCodeName.DataBindings.Clear();
                     this.lblCodeName.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {      
                    

@@ -8,7 +8,7 @@ using System.Data.SqlServerCe;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
 using System.Drawing;
-using Utilities;
+using static LANTATOR.Utilities;
 
 namespace LANTATOR
 {

@@ -525,11 +525,11 @@ namespace ZenroNor
         TwistedPairGraphData TPGraphData;
         TDR_SweepData TDRSweepData;
 
-        TaldelorIIDataStructures.TEST_HEADER LT2TestHeader;
-        TaldelorIIDataStructures.TWISTEDPAIR_TEST LT2TwistedPairTest;
-        TaldelorIIDataStructures.TwistedPairGraphData LT2GraphData;
-        TaldelorIIDataStructures.TDR_TEST LT2TDRTest;
-        TaldelorIIDataStructures.FIBER_TEST LT2FiberTest;
+        LantekIIDataStructures.TEST_HEADER LT2TestHeader;
+        LantekIIDataStructures.TWISTEDPAIR_TEST LT2TwistedPairTest;
+        LantekIIDataStructures.TwistedPairGraphData LT2GraphData;
+        LantekIIDataStructures.TDR_TEST LT2TDRTest;
+        LantekIIDataStructures.FIBER_TEST LT2FiberTest;
 
 
         public int WriteConvertedTest(System.IO.BinaryWriter bw)
@@ -635,15 +635,15 @@ namespace ZenroNor
             // returned unless the graph conversion overwrites it.
             br.Close();
 
-            LT2TestHeader = new TaldelorIIDataStructures.TEST_HEADER();
+            LT2TestHeader = new LantekIIDataStructures.TEST_HEADER();
             LT2TestHeader.Set(ref AutotestSummary);
             if ((LT2TestHeader.TestType & 7) != 0) // Considering only twistedpair , fiber ,coax , not GBe
             {
-                LT2TwistedPairTest = new TaldelorIIDataStructures.TWISTEDPAIR_TEST();
+                LT2TwistedPairTest = new LantekIIDataStructures.TWISTEDPAIR_TEST();
                 LT2TwistedPairTest.Set(ref AutotestSummary, ref LT2TestHeader);
                 if (LT2TestHeader.TestInfo.SaveGraphs)
                 {
-                    LT2GraphData = new TaldelorIIDataStructures.TwistedPairGraphData();
+                    LT2GraphData = new LantekIIDataStructures.TwistedPairGraphData();
                     // Graph data is converted from TPGraphData even when the read branch above was
                     // not taken, in which case that struct holds whatever an earlier call left.
                     Error = LT2GraphData.Set(ref TPGraphData, MyConvertor.FreqKhzToIndex(LT2TestHeader.CableInfo.nStopFreq * 100));
@@ -651,13 +651,13 @@ namespace ZenroNor
             }
             else if ((LT2TestHeader.TestType & 0x1C0) != 0) // TDR 
             {
-                LT2TDRTest = new TaldelorIIDataStructures.TDR_TEST();
+                LT2TDRTest = new LantekIIDataStructures.TDR_TEST();
                 LT2TDRTest.Set(ref AutotestSummary, ref LT2TestHeader, ref TDRSweepData);
 
             }
             else if ((LT2TestHeader.TestType & 0xC08) != 0) // Fiber
             {
-                LT2FiberTest = new TaldelorIIDataStructures.FIBER_TEST();
+                LT2FiberTest = new LantekIIDataStructures.FIBER_TEST();
                 LT2FiberTest.Set(ref AutotestSummary, ref LT2TestHeader);
 
             }

@@ -1,6 +1,7 @@
 using DevExpress.Xpo;
 
 namespace LANTATOR.Views.IDCModel {
+    using LANTATOR.Views.RALMETECModel;
     /// <summary>
     /// Persistent crosstalk record with near end (_NE) and far end (_FE) fields, each group
     /// numbered 1 to 6. It derives from XPLiteObject, so it has no optimistic locking field and no

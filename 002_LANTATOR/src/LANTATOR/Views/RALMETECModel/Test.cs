@@ -6,6 +6,7 @@ using DevExpress.Data.Filtering;
 
 namespace LANTATOR.Views.RALMETECModel
 {
+    using NEXT = LANTATOR.Views.IDCModel.NEXT;
     /// <summary>
     /// Persistent test record. As an XPLiteObject it has no optimistic-locking field and no
     /// deferred deletion, so a delete removes the row and XPO does not detect concurrent edits.
