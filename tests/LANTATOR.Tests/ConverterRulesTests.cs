@@ -38,5 +38,11 @@ namespace LANTATOR.Tests
             Assert.Equal(1300, MyConvertor.AdapterToWaveLength(3001));
             Assert.Equal(0, MyConvertor.AdapterToWaveLength(1));
         }
+
+        [Fact]
+        public void MissingRawTestFileIsRejected()
+        {
+            Assert.Equal(-1, new ParseTests().ReadIndividualTest(System.IO.Path.GetTempPath(), "nojob", "none.itf", 0));
+        }
     }
 }

@@ -427,7 +427,7 @@ namespace LANTATOR
             }
             catch (Exception ex)
             {
-                System.Windows.MessageBox.Show(ex.Message + "   - 1");
+                System.Windows.Forms.MessageBox.Show(ex.Message + "   - 1");
                 return null;
             }
         }

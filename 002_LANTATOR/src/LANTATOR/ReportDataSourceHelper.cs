@@ -102,7 +102,7 @@ namespace LANTATOR
         /// if the project returns no DataSet, or if any exception occurs. On success it returns
         /// whatever AddLantekChart returns, which may also be null.
         /// </summary>
-        public static DataSet GetDetailedDataset(string Filter, UnitType UnitType, Utilities.WiremapOptions WiremapType, ChartType ChartType, bool IsLanTEKI, ReportType ReportType, bool IncludeWiremap = true, bool IncludeCharts = true, bool ShowProgressbar = true, Form ParentForm = null)
+        public static DataSet GetDetailedDataset(string Filter, UnitType UnitType, Utilities.WiremapOptions WiremapType, ChartType ChartType, bool IsLanTEKI, Report.Type ReportType, bool IncludeWiremap = true, bool IncludeCharts = true, bool ShowProgressbar = true, Form ParentForm = null)
         {
             // The break flag is checked again between each slow step, so a cancel takes effect
             // without waiting for the whole build.
@@ -298,7 +298,7 @@ namespace LANTATOR
 
         }
 
-        public static DataSet GetBriefDataset(string Filter, UnitType UnitType, Utilities.WiremapOptions WiremapType, ChartType ChartType, bool IsLanTEKI, ReportType ReportType, bool IncludeWiremap = true, bool IncludeCharts = true, bool ShowProgressbar = true, Form ParentForm = null)
+        public static DataSet GetBriefDataset(string Filter, UnitType UnitType, Utilities.WiremapOptions WiremapType, ChartType ChartType, bool IsLanTEKI, Report.Type ReportType, bool IncludeWiremap = true, bool IncludeCharts = true, bool ShowProgressbar = true, Form ParentForm = null)
         {
             // This overload ignores every argument except Filter and UnitType.
             BriefReportDataSource src = new BriefReportDataSource(_project, UnitType);
@@ -357,7 +357,7 @@ namespace LANTATOR
             {
                 // This always passes IsLanTEKI=true, and the detailed pipeline runs with its
                 // default options, charts included.
-                return GetDetailedDataset(Filter, UnitType, WiremapType, ChartType,true,ReportType.Brief);
+                return GetDetailedDataset(Filter, UnitType, WiremapType, ChartType,true,Report.Type.Brief);
             }
             catch { return null; }
         }

@@ -87,7 +87,7 @@ namespace LANTATOR
         }
     }
 
-    public class Summary
+    public partial class Summary
     {
 	public string Pair;
 	public decimal Value;

@@ -325,7 +325,7 @@ namespace LANTATOR
                 if (TesterMgr.GetTester((string)testerlist[0], ref SelectedTester))
                     if (SelectedTester.IsConnected(ref messages))
                     {
-                        string status = (SelectedTester.Type == TesterType.LANTEK) ? "LANTEK" : "LANTEK II";
+                        string status = (SelectedTester.Type == LantekType.LantekI) ? "LANTEK" : "LANTEK II";
                         if (SelectedTester.Device == DeviceType.Serial) status += ' ' +  MF.tr.connected + " (" + SelectedTester.Port + ')';
                         else status += ' ' + MF.tr.connected + " (" + SelectedTester.Name  + ')';
 
@@ -587,7 +587,7 @@ namespace LANTATOR
                 if (TesterMgr.GetTester(testerName, ref SelectedTester))
                     if (SelectedTester.IsConnected(ref messages))
                     {
-                        string status = (SelectedTester.Type == TesterType.LANTEK) ? "LANTEK" : "LANTEK II";
+                        string status = (SelectedTester.Type == LantekType.LantekI) ? "LANTEK" : "LANTEK II";
                         status = status + ' ' + MF.tr.connected;
                         if (SelectedTester.Device == DeviceType.Serial) DisplayStatus(status + " (" + SelectedTester.Port + ')');
                         else DisplayStatus(status + " (" + SelectedTester.Name + ')');

@@ -850,6 +850,8 @@ namespace LANTATOR
         public string Blanks;
         public string NonBlanks;
         public string Showrowswhere;
+        public string is_;
+        public string Oneofthefollowing;
         public string EnterAValue;
         public string SelectAnOperator;
         public string And;
@@ -1881,6 +1883,8 @@ namespace LANTATOR
             Blanks = GetString("Blanks");
             NonBlanks = GetString("NonBlanks");
             Showrowswhere = GetString("Showrowswhere");
+            is_ = GetString("is");
+            Oneofthefollowing = GetString("Oneofthefollowing");
             EnterAValue = GetString("EnterAValue");
             SelectAnOperator = GetString("SelectAnOperator");
             And = GetString("And");

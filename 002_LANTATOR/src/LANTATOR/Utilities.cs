@@ -212,6 +212,7 @@ namespace LANTATOR
         public static char[] DelimiterChars = { '|' };
         public static string UploadedYes = "Yes";
         public static string UploadedNo = "No";
+        public const string MarkedAsDeleted = "Marked as deleted";
 
         public static string StartupProjectFile = String.Empty;
 
@@ -239,7 +240,7 @@ namespace LANTATOR
         public static TranslatedStrings TS
         {
             get { return Ts; }
-            set { Ts = value; }
+            set { Ts = value; MainForm.TS = value; }
         }
         /// <summary>
         /// Fills both lookup tables before any member is used, so all 14 series slots (MAX_SERIES)

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Linq;
 using DevExpress.XtraReports.UI;
 using System.Drawing.Printing;
+using Project = LANTATOR.LRSProject;
 
 namespace LANTATOR
 {

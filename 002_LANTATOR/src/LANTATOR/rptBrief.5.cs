@@ -84,9 +84,6 @@ namespace LANTATOR
         private XRPictureBox xrPictureBoxSubTestResult;
         private ZedGraph.ZedGraphControl zedGraphControlReturnLoss;
         private XRPictureBox xrPictureBoxPairDataResult;
-        private ROMPager.ROMPager romPagerOperator;
-        private ROMPager.ROMPager romPagerContractor;
-        private ROMPager.ROMPager romPagerCompany;
         private XRSubreport xrSubreportWiremapInsertionLoss;
         private XRSubreport xrSubreportACRN;
         private XRSubreport xrSubreportNEXT;
@@ -100,7 +97,6 @@ namespace LANTATOR
         private XRLabel xrLabel4;
         private XRLabel xrLabel3;
         private XRLabel xrLabel11;
-        private ROMPager.ROMPager romPagerFirmwareVersion;
         /// <summary>
         /// Hidden and CanGrow is off; the visible result is lblResult with xrPictureBoxTestResult.
         /// </summary>
