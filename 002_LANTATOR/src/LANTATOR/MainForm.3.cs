@@ -33,6 +33,7 @@ namespace LANTATOR
             InitializeComponent();
             storage = new ApplicationStorage();
             sAppDir = Application.StartupPath;
+            testeroptions = new TesterOptions();
             Document = new System.Drawing.Printing.PrintDocument();
             report = new Report(this);
             mruMenu = new JWC.MruStripMenuInline(fileToolStripMenuItem, menuRecentPrj, new JWC.MruStripMenu.ClickedHandler(OnMruFile), Utilities.sMRURegKey, MaxRecentProjects);
@@ -136,7 +137,10 @@ namespace LANTATOR
             while ((result = np.ShowDialog(this)) == DialogResult.Retry) ;
             if (result != DialogResult.OK || CloseProject() != fileError.Success)
                 return;
-            if (new LRSProject(np.PrjName, this).PrjOpen)
+            LRSProject created = new LRSProject(np.PrjName, this);
+            bool made = created.PrjOpen;
+            created.Close();
+            if (made)
                 OpenProject(np.PrjName);
             else
                 MessageBox.Show(TS.PrjCretFailed + "\n" + np.PrjName, TS.NewProject, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -215,22 +219,22 @@ namespace LANTATOR
         {
             int job = int.Parse(SelectedJob);
             string testIDs = currentProject.GetJobAllTestIDs(job);
-            gridViewer.RenewTestList(job, JobType);
-            gridViewer.PopulateSummaryGrid(testIDs);
-
             currentFolder = currentProject.getFolder(job);
             currentTestData = null;
             currentTestPos = 0;
-            if (currentFolder == null)
-                return;
-            currentFolder.TestArray.Clear();
-            foreach (string id in testIDs.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+            if (currentFolder != null)
             {
-                TEST_DATA test = currentProject.ReadTest(currentProject.Connection, job, int.Parse(id));
-                if (test != null)
-                    currentFolder.TestArray.Add(test);
+                currentFolder.TestArray.Clear();
+                foreach (string id in testIDs.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+                {
+                    TEST_DATA test = currentProject.ReadTest(currentProject.Connection, job, int.Parse(id));
+                    if (test != null)
+                        currentFolder.TestArray.Add(test);
+                }
+                UpdateGraphView();
             }
-            UpdateGraphView();
+            gridViewer.RenewTestList(job, JobType);
+            gridViewer.PopulateSummaryGrid(testIDs);
         }
 
         private void ClearTestViews()
@@ -294,11 +298,12 @@ namespace LANTATOR
             while ((result = form.ShowDialog(this)) == DialogResult.Retry) ;
             if (result != DialogResult.OK)
                 return;
+            LRSFolder folder = currentFolder;
             currentProject.GlobalUpdate(test);
             RefreshProject();
-            gridViewer.RefreshDatasource();
-            if (currentFolder != null)
-                jobsExplorer_JobSelected(currentFolder.FolderID.ToString(), jobsExplorer.SelectedJobType);
+            // Selecting the job again reloads its tests into both views.
+            if (folder != null)
+                jobsExplorer.SelectFolder(folder);
         }
         #endregion
 
@@ -500,15 +505,15 @@ namespace LANTATOR
         private void Localize()
         {
             fileToolStripMenuItem.Text = TS.File;
-            newToolStripMenuItem.Text = NewToolStripButton.ToolTipText = TS.New;
-            openToolStripMenuItem.Text = OpenToolStripButton.ToolTipText = TS.Open;
+            newToolStripMenuItem.Text = NewToolStripButton.Text = TS.New;
+            openToolStripMenuItem.Text = OpenToolStripButton.Text = TS.Open;
             closeToolStripMenuItem.Text = TS.Close;
-            saveAsToolStripMenuItem.Text = SaveToolStripButton.ToolTipText = TS.SaveAs;
+            saveAsToolStripMenuItem.Text = SaveToolStripButton.Text = TS.SaveAs;
             importToolStripMenuItem.Text = TS.Import;
             importSignalTekMenuItem.Text = TS.ImportSignaltek;
             PageSetupToolStripMenuItem.Text = TS.PageSetup;
             printPreviewToolStripMenuItem.Text = TS.PrintPreview;
-            printToolStripMenuItem.Text = PrintToolStripButton.ToolTipText = TS.Print;
+            printToolStripMenuItem.Text = PrintToolStripButton.Text = TS.Print;
             PDFMenuItem.Text = TS.PrintPDF;
             menuRecentPrj.Text = TS.RecentProjects;
             exitToolStripMenuItem.Text = TS.Exit;
@@ -532,8 +537,8 @@ namespace LANTATOR
             changeLogoToolStripMenuItem.Text = TS.ChangeLogo;
             testsToolStripMenuItem.Text = TS.Tests;
             uploadToolStripMenuItem.Text = TS.Upload;
-            FindTesterToolStripButton.ToolTipText = TS.FindTester;
-            UploadToolStripButton.ToolTipText = TS.UploadTests;
+            FindTesterToolStripButton.Text = TS.FindTester;
+            UploadToolStripButton.Text = TS.UploadTests;
 
             GridViewTab.Text = TS.GridView;
             GraphViewTab.Text = TS.GraphView;

@@ -155,6 +155,7 @@ namespace LANTATOR
             this.LengthLabel = new Label();
             this.LengthTextBox = new TextBox();
             this.panel1 = new Panel();
+            this.panel2 = new Panel();
             this.S_SummaryTab = new TabPage();
             this.S_SGridView = NewGrid();
             this.S_UserNotesTextBox = new TextBox();
@@ -224,7 +225,9 @@ namespace LANTATOR
             // splitContainer1: the job tree beside the tests
             //
             this.splitContainer1.Dock = DockStyle.Fill;
-            this.splitContainer1.SplitterDistance = 260;
+            this.splitContainer1.Size = new Size(1200, 730);
+            this.splitContainer1.FixedPanel = FixedPanel.Panel1;
+            this.splitContainer1.SplitterDistance = 280;
             this.jobsExplorer.Dock = DockStyle.Fill;
             this.capacityBoxes.Dock = DockStyle.Bottom;
             this.splitContainer1.Panel1.Controls.Add(this.jobsExplorer);
@@ -239,6 +242,8 @@ namespace LANTATOR
             // GraphViewTab: the test list beside the selected test's details and measurements
             //
             this.splitContainer3.Dock = DockStyle.Fill;
+            this.splitContainer3.Size = new Size(900, 700);
+            this.splitContainer3.FixedPanel = FixedPanel.Panel1;
             this.splitContainer3.SplitterDistance = 220;
             this.TestListBox.Dock = DockStyle.Fill;
             this.TestListBox.IntegralHeight = false;
@@ -247,8 +252,6 @@ namespace LANTATOR
             this.toolStrip3.Dock = DockStyle.Top;
             this.toolStrip3.Items.AddRange(new ToolStripItem[] {
                 this.FirstToolStripButton, this.PrevToolStripButton, this.NextToolStripButton, this.LastToolStripButton });
-            foreach (ToolStripItem item in this.toolStrip3.Items)
-                item.DisplayStyle = ToolStripItemDisplayStyle.Image;
             this.testListLabel.Dock = DockStyle.Top;
             this.testListLabel.Height = 18;
             this.splitContainer3.Panel1.Controls.Add(this.TestListBox);
@@ -257,7 +260,9 @@ namespace LANTATOR
             this.GraphViewTab.Controls.Add(this.splitContainer3);
             this.splitContainer2.Dock = DockStyle.Fill;
             this.splitContainer2.Orientation = Orientation.Horizontal;
-            this.splitContainer2.SplitterDistance = 190;
+            this.splitContainer2.Size = new Size(680, 700);
+            this.splitContainer2.FixedPanel = FixedPanel.Panel1;
+            this.splitContainer2.SplitterDistance = 200;
             this.splitContainer3.Panel2.Controls.Add(this.splitContainer2);
             //
             // testDetailsBox
@@ -317,10 +322,12 @@ namespace LANTATOR
             this.LengthLabel.SetBounds(10, 12, 80, 20);
             this.LengthTextBox.SetBounds(90, 10, 120, 20);
             this.LengthTextBox.ReadOnly = true;
-            this.panel1.SetBounds(10, 40, 600, 300);
-            this.panel1.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            this.panel2.Dock = DockStyle.Top;
+            this.panel2.Height = 40;
+            this.panel2.Controls.AddRange(new Control[] { this.LengthLabel, this.LengthTextBox });
+            this.panel1.Dock = DockStyle.Fill;
             this.panel1.BackgroundImageLayout = ImageLayout.Zoom;
-            this.TDRtab.Controls.AddRange(new Control[] { this.LengthLabel, this.LengthTextBox, this.panel1 });
+            this.TDRtab.Controls.AddRange(new Control[] { this.panel1, this.panel2 });
             this.S_UserNotesTextBox.Dock = DockStyle.Bottom;
             this.S_UserNotesTextBox.Multiline = true;
             this.S_UserNotesTextBox.ReadOnly = true;

@@ -121,7 +121,7 @@ namespace LANTATOR
         {
            try 
 	        {	        
-		        int i = 2;
+		        int i = 1;
 
                 string testID = row[i++].ToString();
 

@@ -119,7 +119,7 @@ namespace DevExpress.Xpo
                         if (typeof(XPLiteObject).IsAssignableFrom(columns[i].PropertyType))
                             references.Add(Tuple.Create(obj, columns[i], value));
                         else
-                            columns[i].SetValue(obj, Convert.ChangeType(value, columns[i].PropertyType));
+                            columns[i].SetValue(obj, Convert.ChangeType(value, Nullable.GetUnderlyingType(columns[i].PropertyType) ?? columns[i].PropertyType));
                     }
                     if (keyValue != null)
                         byKey[keyValue] = obj;
