@@ -604,7 +604,7 @@ namespace LANTATOR
             GetJobType();
             DataTable dt = this._dataSourceHelper.GetDataTable(JobType, (int)cell_TestID, e.RelationIndex, this._unitType, this._wiremapType, this._chartType, this._testType);
             if (dt == null) return;
-            DataView dv = dt.AsDataView();
+            DataView dv = new DataView(dt);
             e.ChildList = dv;
         }
 

@@ -141,8 +141,9 @@ namespace DevExpress.Utils
 
 namespace DevExpress.Images
 {
-    // The DX image gallery. Its art is not available, so each image is a blank bitmap of the size
-    // that the gallery path names (…_32x32.png or …_16x16.png).
+    // The DX image gallery. Its art is not available, so each image is a bitmap of the size that
+    // the gallery path names (…_32x32.png or …_16x16.png): a green tick for "apply" (pass), a red
+    // cross for "cancel" (fail), blank for the others.
     public class ImageResourceCache
     {
         public static ImageResourceCache Default { get; } = new ImageResourceCache();
@@ -150,7 +151,19 @@ namespace DevExpress.Images
         public Image GetImage(string path)
         {
             int size = path != null && path.Contains("32x32") ? 32 : 16;
-            return new Bitmap(size, size);
+            Bitmap bitmap = new Bitmap(size, size);
+            using (Graphics g = Graphics.FromImage(bitmap))
+            using (Pen pen = new Pen(path != null && path.Contains("apply") ? Color.Green : Color.Red, size / 6f))
+            {
+                if (path != null && path.Contains("apply"))
+                    g.DrawLines(pen, new[] { new PointF(size * 0.15f, size * 0.55f), new PointF(size * 0.4f, size * 0.8f), new PointF(size * 0.85f, size * 0.2f) });
+                else if (path != null && path.Contains("cancel"))
+                {
+                    g.DrawLine(pen, size * 0.2f, size * 0.2f, size * 0.8f, size * 0.8f);
+                    g.DrawLine(pen, size * 0.8f, size * 0.2f, size * 0.2f, size * 0.8f);
+                }
+            }
+            return bitmap;
         }
     }
 }
@@ -231,6 +244,11 @@ namespace DevExpress.LookAndFeel
 {
     public class UserLookAndFeel
     {
+        // The application's look and feel; the skin name set here is kept, nothing paints with it.
+        public static UserLookAndFeel Default { get; } = new UserLookAndFeel();
+
+        public string SkinName { get; set; }
+
         // The grid skin's settings for the control that owns this look and feel.
         internal readonly DevExpress.Skins.Skin GridSkin = new DevExpress.Skins.Skin();
     }

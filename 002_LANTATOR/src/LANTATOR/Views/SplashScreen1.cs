@@ -39,6 +39,7 @@ namespace LANTATOR.Views
         {
             base.OnShown(e);
             ShowStatus(Utilities.TS.Loading);
+            DevExpress.LookAndFeel.UserLookAndFeel.Default.SkinName = new DevExpress.UserSkins.SkinProject20().SkinInfo1[0];
             mainForm = new MainForm();
 
             // Settings of another program version are cleared; the storage then holds this version.
@@ -62,7 +63,8 @@ namespace LANTATOR.Views
         private void ShowStatus(string text)
         {
             labelStatus.Text = text;
-            Refresh();
+            // The window is put on screen and painted before the next step of the start.
+            Application.DoEvents();
         }
     }
 }
