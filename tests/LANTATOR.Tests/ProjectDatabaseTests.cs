@@ -343,7 +343,7 @@ namespace LANTATOR.Tests
             {
                 viewer.Project = project;
                 viewer.InstantFeedbackSourceString = project.FullDatabasePath;
-                viewer.RenewTestList(job.FolderID, Utilities.sLANTEK2);
+                viewer.RenewTestList(job.FolderID, Defines.LANTEKII);
 
                 var view = viewer.TestDetailGridMasterView;
                 Assert.Equal(1, view.DataRowCount);
@@ -366,7 +366,7 @@ namespace LANTATOR.Tests
             Assert.True(project.AddToFolder("JOB1", Data(TpFile), false));
             int id = TestID(project, job);
 
-            DataTable details = new DataSourceHelper(project).GetDataTable(Utilities.sLANTEK2, id, 0, unit, Utilities.WiremapOptions.STD, ChartType.Standard, "Twisted Pair");
+            DataTable details = new DataSourceHelper(project).GetDataTable(Defines.LANTEKII, id, 0, unit, Utilities.WiremapOptions.STD, ChartType.Standard, "Twisted Pair");
 
             Assert.Equal(typeof(int), details.Columns["TestID"].DataType);
             Assert.Equal(typeof(int), details.Columns["TestTypeID"].DataType);

@@ -65,7 +65,7 @@ namespace LANTATOR.Tests
 
             Assert.Equal("TP-LT2-001", t.TestName);
             Assert.Equal("LT2", t.TypeName);
-            Assert.Equal("Lantek 2", t.Tester);
+            Assert.Equal(Defines.LANTEKII, t.Tester);
             Assert.Equal(Utilities.formatTestType(Utilities.TESTTYPE_TWISTEDPAIR), t.TestType);
             Assert.Equal(new DateTime(2014, 1, 1), t.DateTime);
             Assert.Equal("CAT6 UTP", t.CableName);

@@ -50,7 +50,8 @@ namespace LANTATOR
         /// </summary>
         public string TestType { get; set; } = String.Empty;
         /// <summary>
-        /// The tester type from the file header, e.g. "Lantek 1"; "SignalTek" for SignalTEK.
+        /// The tester as the program reads it (job icons, IsLanTEKI, report counts and watermarks):
+        /// LANTEK, LANTEK II, LANTEK III, LT2DEMO or LT3DEMO; "SignalTek" for SignalTEK.
         /// </summary>
         public string Tester { get; set; } = String.Empty;
         public DateTime DateTime { get; set; }
@@ -62,7 +63,17 @@ namespace LANTATOR
 
         public bool isLT1
         {
-            get { return Tester == ZenroNor.DataBaseConstants.TESTER_HEADER_TYPE; }
+            get { return Tester == Defines.LANTEK; }
+        }
+
+        // The file header names the tester "Lantek 1", "Lantek 2", "Lantek 2 Demo", "Lantek 3"...
+        private static string TesterName(string headerType)
+        {
+            if (headerType == ZenroNor.DataBaseConstants.TESTER_HEADER_TYPE) return Defines.LANTEK;
+            if (headerType == Utilities.sLANTEK2Demo) return "LT2DEMO";
+            if (headerType == Utilities.sLANTEK3Demo) return "LT3DEMO";
+            if (headerType.StartsWith(Utilities.sLANTEK3)) return Defines.LANTEKIII;
+            return Defines.LANTEKII;
         }
 
         public TEST_DATA()
@@ -94,10 +105,10 @@ namespace LANTATOR
             try
             {
                 Index = Header.parse(file, 0) + PAD_LEN;
-                Tester = Header.HardwareInfo[0].TesterType;
+                Tester = TesterName(Header.HardwareInfo[0].TesterType);
                 if (isLT1)
                     TypeName = "LT1";
-                else if (Tester.StartsWith(Utilities.sLANTEK3))
+                else if (DataSourceHelper.IsLanTEKIII(Tester))
                     TypeName = "LT3";
                 else
                     TypeName = "LT2";
