@@ -56,7 +56,9 @@ namespace LANTATOR
         /// <summary>
         /// The labels of the four pair slots the Test row's Pairs and PairSpec1-4 describe, quoted
         /// for an SQL list: "'7,8','3,6','5,4','1,2'". With returnNullPairs a slot without a pair
-        /// keeps its place as an empty item ("'7,8',,'5,4','1,2'").
+        /// keeps its place as an empty item ("'7,8',,'5,4','1,2'"). The pair combinations of the
+        /// crosstalk sub-tests follow, each way round ("'7,8-3,6'", "'3,6-7,8'", ...): the sub-test
+        /// rows name their pairs so, and GetBasePairs drops them again where single pairs are wanted.
         /// </summary>
         public static string GetValidPairs(int pairs, int pairSpec1, int pairSpec2, int pairSpec3, int pairSpec4, bool returnNullPairs)
         {
@@ -70,6 +72,10 @@ namespace LANTATOR
                 else if (returnNullPairs)
                     items.Add(string.Empty);
             }
+            for (int i = 0; i < 4; i++)
+                for (int j = 0; j < 4; j++)
+                    if (i != j && header.Pairs[i] != null && header.Pairs[j] != null)
+                        items.Add("'" + header.Pairs[i] + "-" + header.Pairs[j] + "'");
             return string.Join(",", items.ToArray());
         }
     }

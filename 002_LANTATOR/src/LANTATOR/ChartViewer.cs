@@ -3,8 +3,9 @@ namespace LANTATOR
     public static class ChartViewer
     {
         /// <summary>
-        /// The sub-test ID (1-10) of a test type name such as "NEXT" or "Insertion Loss", taken
-        /// from the short queries of SubTestQueryHelper (ID|table|name|pairs|heads); 0 if unknown.
+        /// The TPGraph SubTestType of a test type name such as "NEXT" or "Insertion Loss": the
+        /// sub-test's code (TC), which SubTest.TestType holds when its curves are saved and read
+        /// back; 0 if unknown. The names are those of SubTestQueryHelper's short queries.
         /// </summary>
         public static int GetSubTestDBID(string TestTypeName)
         {
@@ -13,11 +14,11 @@ namespace LANTATOR
                 SubTestQueryHelper.ACRNShortQuery, SubTestQueryHelper.ACRFShortQuery, SubTestQueryHelper.PSNEXTShortQuery,
                 SubTestQueryHelper.PSACRNShortQuery, SubTestQueryHelper.PSACRFShortQuery, SubTestQueryHelper.TDNEXTShortQuery,
                 SubTestQueryHelper.TDRtnLossShortQuery };
-            foreach (string shortQuery in shortQueries)
+            TC[] codes = { TC.NEXT, TC.RETURNLOSS, TC.ATTEN, TC.ACRN, TC.ACRF, TC.PSNEXT, TC.PSACRN, TC.PSACRF, TC.TDNEXT, TC.TDRETURNLOSS };
+            for (int i = 0; i < shortQueries.Length; i++)
             {
-                string[] fields = shortQuery.Split('|');
-                if (fields[2] == TestTypeName)
-                    return int.Parse(fields[0]);
+                if (shortQueries[i].Split('|')[2] == TestTypeName)
+                    return (int)codes[i];
             }
             return 0;
         }

@@ -1595,7 +1595,7 @@ namespace LANTATOR
                     SubTestTable.Rows[SubTestTable.Rows.Count - 1][2] = GetTranslatedTestTypeName(dr.ItemArray[2].ToString());
                     SubTestTable.Rows[SubTestTable.Rows.Count - 1]["ValueType"] = Utilities.TS.Worst;
                 }
-                DataView dv = SubTestTable.AsDataView();
+                DataView dv = new DataView(SubTestTable);
                 dv.Sort = "TestTypeID";
                 // ValidSubTests is a LIKE filter on translated names, so TestType has to be
                 // translated before this Select.
@@ -1664,7 +1664,7 @@ namespace LANTATOR
                         SubTestTable.Rows[SubTestTable.Rows.Count - 1]["ValueType"] = "WorstCaseValueRH";
                     }
                 }
-                DataView dv = SubTestTable.AsDataView();
+                DataView dv = new DataView(SubTestTable);
                 dv.Sort = "TestTypeID";
                 return dv.ToTable().Select(ValidSubTests, "TestID, TestTypeID, ValueType").CopyToDataTable();
             }
@@ -1711,7 +1711,7 @@ namespace LANTATOR
                         SubTestTable.Rows[SubTestTable.Rows.Count - 1]["ValueType"] = Utilities.TS.Worst;
                     }
                 }
-                DataView dv = SubTestTable.AsDataView();
+                DataView dv = new DataView(SubTestTable);
                 dv.Sort = "TestTypeID";
                 return dv.ToTable().Select(ValidSubTests, "TestID, TestTypeID, ValueType").CopyToDataTable();
             }

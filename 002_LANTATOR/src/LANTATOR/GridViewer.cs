@@ -640,10 +640,10 @@ namespace LANTATOR
         {
             string sortOrders = "";
 
-            // Each sorted column is appended as its Name followed by the opposite direction: an
-            // Ascending column gives " DESC", anything else gives " ASC".
+            // Each sorted column is appended as its field (a column of the reports' Tests table)
+            // followed by its direction, for the reports' group fields.
             foreach (DevExpress.XtraGrid.Columns.GridColumn column in grdTestDetailsMasterView.SortedColumns)
-                sortOrders = sortOrders == "" ? sortOrders + " " + column.Name + (column.SortOrder.ToString() == "Ascending" ? " DESC" : " ASC") : sortOrders + ", " + column.Name + (column.SortOrder.ToString() == "Ascending" ? " DESC" : " ASC");
+                sortOrders = sortOrders == "" ? sortOrders + " " + column.FieldName + (column.SortOrder.ToString() == "Ascending" ? " ASC" : " DESC") : sortOrders + ", " + column.FieldName + (column.SortOrder.ToString() == "Ascending" ? " ASC" : " DESC");
             return sortOrders;
         }
 

@@ -290,6 +290,9 @@ namespace LANTATOR
                 DataSet dataSet = new DataSet();
                 for (int i = 0; i < sqls.Length; i++)
                 {
+                    // A part the caller left out (the SignalTEK summary or details) is a null slot.
+                    if (sqls[i] == null)
+                        continue;
                     DataTable table = Query(sqls[i]);
                     table.TableName = names[i];
                     dataSet.Tables.Add(table);

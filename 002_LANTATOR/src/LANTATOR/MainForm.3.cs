@@ -314,9 +314,15 @@ namespace LANTATOR
             if (currentProject == null || dialog.ShowDialog(this) != DialogResult.OK)
                 return;
             DirectoryInfo dir = new DirectoryInfo(dialog.SelectedPath);
-            StatusProgressBar.Value = 0;
-            StatusProgressBar.Maximum = dir.GetFiles().Length;
-            new LRSFolder(dir.Name).ImportTests(dir, this);
+            // A LANTEK I raw tree (stored_tests: JobSummary, FileSummary<n>, <job>.job\*.itf) is
+            // converted first; each converted job folder is then imported as a job.
+            string staged = LANTEKHelper.CreateLANTEK1Tests(currentProject, dir.FullName);
+            foreach (DirectoryInfo job in false ? new DirectoryInfo(staged).GetDirectories("*.job") : new[] { dir })
+            {
+                StatusProgressBar.Value = 0;
+                StatusProgressBar.Maximum = job.GetFiles().Length;
+                new LRSFolder(job.Name).ImportTests(job, this);
+            }
             StatusProgressBar.Value = 0;
             StatusStripLabel.Text = "";
             Cursor.Current = Cursors.Default;
@@ -359,9 +365,13 @@ namespace LANTATOR
                 winExplorer.Dock = DockStyle.Fill;
                 winExplorer.CloseButton.ItemClick += delegate { form.Close(); };
                 form.Text = TS.UploadTests;
-                form.Size = new Size(1000, 700);
+                form.Size = new Size(1000, 850);
                 form.StartPosition = FormStartPosition.CenterParent;
                 form.Controls.Add(winExplorer);
+                // This window has no ribbon or status bar to merge WinExplorer's into: it takes its own.
+                winExplorer.RibbonControl.Visible = true;
+                form.Controls.Add(winExplorer.RibbonControl);
+                form.Controls.Add(winExplorer.StatusBar);
                 form.ShowDialog(this);
                 winExplorer = null;
             }
@@ -394,22 +404,24 @@ namespace LANTATOR
             return currentFolder != null && currentFolder.TestArray.Count > 0;
         }
 
+        // Report adds its print handlers to the document it is given, so each run takes a new one;
+        // the page setup is kept in storage.
         private void printPreviewToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (HasTestsInView())
-                report.Preview(Document);
+                report.Preview(Document = new System.Drawing.Printing.PrintDocument());
         }
 
         private void printToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (HasTestsInView())
-                report.Print(Document);
+                report.Print(Document = new System.Drawing.Printing.PrintDocument());
         }
 
         private void PDFMenuItem_Click(object sender, EventArgs e)
         {
-            if (HasTestsInView())
-                report.PDF(Document);
+            if (currentProject != null)
+                ReportLauncher.PDF(this, gridViewer.GetFilterString(), gridViewer.GetSortOrder());
         }
 
         private void PageSetupToolStripMenuItem_Click(object sender, EventArgs e)

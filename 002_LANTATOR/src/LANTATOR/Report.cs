@@ -3160,7 +3160,7 @@ namespace LANTATOR
         /// the upper-case project name plus the translated report name, so project "site" gives
         /// SITE_ followed by the translated word for Brief and .pdf.
         /// </summary>
-        private string getReportName(Report.Type type)
+        internal string getReportName(Report.Type type)
         {
             string rpt = string.Empty;
             string pdfDefaultFilename = string.Empty;
@@ -3183,6 +3183,23 @@ namespace LANTATOR
             else
                 pdfDefaultFilename = MF.currentProject.Directory.FullName + '\\' + MF.currentProject.Name.ToUpper() + '_' + rpt + ".pdf";
             return pdfDefaultFilename;
+        }
+        /// <summary>
+        /// The defaults PageSetup stores, for a print run before any page setup: Print, Preview
+        /// and PDF read these keys.
+        /// </summary>
+        private void InitPageSetup(PrintDocument doc)
+        {
+            if (MF.storage["PaperSize"] == null)
+                MF.storage["PaperSize"] = doc.DefaultPageSettings.PaperSize;
+            if (MF.storage["MarginLeft"] == null)
+                MF.storage["MarginLeft"] = 50;
+            if (MF.storage["MarginRight"] == null)
+                MF.storage["MarginRight"] = 0;
+            if (MF.storage["MarginTop"] == null)
+                MF.storage["MarginTop"] = doc.DefaultPageSettings.Margins.Top;
+            if (MF.storage["MarginBottom"] == null)
+                MF.storage["MarginBottom"] = doc.DefaultPageSettings.Margins.Bottom;
         }
         /// <summary>
         /// Brief allows 1000 tests, Detailed 700, and single line any number. Initialize must have
@@ -3212,13 +3229,13 @@ namespace LANTATOR
         /// <summary>
         /// Initialize runs before the dialog only to learn the tester family for the style
         /// checkbox. It runs again after OK because the dialog may change the range or the
-        /// watermark. The page-setup keys must already be in storage, since the int casts below
-        /// throw on a missing value.
+        /// watermark. InitPageSetup stores the page-setup defaults that the casts below read.
         /// </summary>
         public void Print(PrintDocument document)
         {
             report_options.output = Output.Printer;
             report_options.paper = document.DefaultPageSettings.PaperSize.Kind;
+            InitPageSetup(document);
             PrintPreferences options = new PrintPreferences(ref report_options, ref document, MF);
             Initialize(report_options);
             if (R.type == ReportType.Signaltek)
@@ -3287,6 +3304,7 @@ namespace LANTATOR
         {
             report_options.output = Output.Preview;
             report_options.paper = document.DefaultPageSettings.PaperSize.Kind;
+            InitPageSetup(document);
             PrintPreferences options = new PrintPreferences(ref report_options, ref document, MF);
             Initialize(report_options);
             if (R.type == ReportType.Signaltek)
@@ -3348,6 +3366,7 @@ namespace LANTATOR
         {
             report_options.output = Output.PDF;
             report_options.paper = document.DefaultPageSettings.PaperSize.Kind;
+            InitPageSetup(document);
             PrintPreferences options = new PrintPreferences(ref report_options, ref document, MF);
             Initialize(report_options);
             if (R.type == ReportType.Signaltek)
@@ -3773,6 +3792,10 @@ namespace LANTATOR
         }
         private void PrintTDR(ref TEST_DATA data, ref bool continuePrinting)
         {
+            // The printed report has no TDR layout: the test is passed over, or the page loop
+            // would stay on it.
+            IncrementTest(ref continuePrinting);
+            R.increment = true;
         }
         /// <summary>
         /// Records the cable kind from TestType, with unknown values counting as twisted pair,

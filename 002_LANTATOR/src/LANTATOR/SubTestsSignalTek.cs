@@ -45,9 +45,8 @@ namespace LANTATOR
         public SubTestsSignalTek()
         {
             InitializeComponent();
-            // Attached to the whole report's BeforePrint, so this runs when the report prints and
-            // reads the report's current row, not each Summary row.
-            BeforePrint += new PrintEventHandler(DetailReport_BeforePrint);
+            // Runs for each Summary row, as its detail band prints.
+            Detail1.BeforePrint += new PrintEventHandler(DetailReport_BeforePrint);
             // Must follow InitializeComponent, which creates the header labels and sets their
             // default text that this replaces.
             Localize();
@@ -60,7 +59,7 @@ namespace LANTATOR
             if (DataSource == null)
                 e.Cancel = true;
             // A direct cast, so a current row of any other type throws; only null is handled.
-            DataRowView drv = (DataRowView)GetCurrentRow();
+            DataRowView drv = (DataRowView)DetailReport.GetCurrentRow();
             if (drv == null)
                 return;
             // Convert.ToUInt32 throws on a DBNull, negative or out-of-range DateTime value.

@@ -601,7 +601,7 @@ namespace LANTATOR
                     sp.PutString("\n");
                 else
                 {
-                    MessageBox.Show(MF.tr.RebootTester, MF.tr.NoTester);
+                    MessageBox.Show(TS.RebootTester, TS.NoTester);
                     return (false);
                 }
             }
@@ -863,7 +863,7 @@ namespace LANTATOR
         /// </summary>
         public string GetFilesListPath(LRSProject project, string folder) 
         {
-            string ftp_upload_path = @"C:\Users\jdoe\Documents\IDC Files";
+            string ftp_upload_path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "IDC Files");
 
             string command = string.Empty;
             string t1 = (T.Type == LantekType.LantekI) ? "LT1" : "LT2";
@@ -964,7 +964,7 @@ namespace LANTATOR
             command = "lsz -bq  " + "/tmp/" + sdoy + "\n";
             sp.PutString(command);
             Thread.Sleep(500);
-            string ftp_upload_path = @"C:\Users\jdoe\Documents\IDC Files";
+            string ftp_upload_path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "IDC Files");
             ocstatus = sp.ReceiveFiles(FileXferProt.XferProtoZmodemBatch, ftp_upload_path + '*', false);
             if (ocstatus != CommStatus.TransComplete)
             {
@@ -1520,6 +1520,7 @@ namespace LANTATOR
         public void UploadLanTEKI(ref TreeNodeCollection nodes,TestTypes tests, ref LRSProject project, string drive)
         {
             bool success = false;
+            // ZenroNor reads the summaries and the job folders in stored_tests; drive is the folder above it.
             bool readSuccess = false;
             ZenroNor.ParseTests pt = new ZenroNor.ParseTests();
             ZenroNor.Job job = new ZenroNor.Job(drive, ref readSuccess);
@@ -1593,6 +1594,7 @@ namespace LANTATOR
         /// </summary>
         public void UploadLanTEKI(TestTypes tests, ref LRSProject project, string drive)
         {
+            // ZenroNor reads the summaries and the job folders in stored_tests; drive is the folder above it.
             bool readSuccess=false;
             ZenroNor.ParseTests pt = new ZenroNor.ParseTests();
             ZenroNor.Job job = new ZenroNor.Job(drive, ref readSuccess);
@@ -1998,6 +2000,7 @@ namespace LANTATOR
             PCUploadPath = string.Empty;
             testsPerStep = 0;
             testcount = 0;
+            // The messages of the serial exchange need the texts though no main form is given.
             if (tester.Device == DeviceType.Serial)
             {
                 sp = tester.serialport;

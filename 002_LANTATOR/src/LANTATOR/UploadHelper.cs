@@ -78,7 +78,8 @@ namespace LANTATOR
             bool uploaded = false;
             foreach (DirectoryInfo job in new DirectoryInfo(staged).GetDirectories("*.job"))
             {
-                string jobName = Path.GetFileNameWithoutExtension(job.Name);
+                // The job keeps its folder name, as WinExplorer created it from the raw rows.
+                string jobName = job.Name;
                 Project.CreateFolders(jobName);
                 foreach (FileInfo test in job.GetFiles("*" + Utilities.LANTEK1_EXT))
                 {

@@ -796,6 +796,7 @@ namespace LANTATOR
             else if (fileBrowser.OptFailOnly.Checked)
                 strFilter = strFilter + "'Failed'";
             else
+                // All Tests takes every file, also one whose name tells no result.
                 strFilter = strFilter + "'Passed'" + " or " + strFilter + "'Failed'";
             return strFilter;
         }

@@ -173,8 +173,8 @@ namespace LANTATOR
 
                 DataSourceHelper DSH = new DataSourceHelper(ReportDataSourceHelper.Project);
                 // The fiber subreport data source is built from three tables: Tests, FiberAutoTest
-                // and FiberLength. The relations link column 0 of Tests to column 0 of each child
-                // table, so both child tables must have their test id as the first column.
+                // and FiberLength. The relations link column 0 of Tests to the test id of each child
+                // table: column 1 of FiberAutoTest (column 0 is the fiber row's ID), column 0 of FiberLength.
                 DataTable Tests = ReportDataSourceHelper.Project.GetDataTable(
                     "Select ID as TestID from Test where ID=" + Convert.ToInt32(Row["ID"]).ToString(CultureInfo.InvariantCulture));
                 DataTable FiberAutoTest = DSH.GetLantekFiberAutotestTable(Convert.ToInt32(Row["ID"]), TestType,
@@ -188,7 +188,7 @@ namespace LANTATOR
                 Source.Tables[1].TableName = "FiberAutoTest";
                 Source.Tables.Add(FiberLength);
                 Source.Tables[2].TableName = "FiberLength";
-                Source.Relations.Add(new DataRelation("FiberAutoTest", Tests.Columns[0], FiberAutoTest.Columns[0]));
+                Source.Relations.Add(new DataRelation("FiberAutoTest", Tests.Columns[0], FiberAutoTest.Columns[1]));
                 Source.Relations.Add(new DataRelation("FiberLength", Tests.Columns[0], FiberLength.Columns[0]));
 
                 xrSubreportLantekFiber.ReportSource.DataSource = Source;

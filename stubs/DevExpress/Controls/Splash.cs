@@ -1,9 +1,9 @@
 // Stand-in for the DevExpress WinForms controls: wait forms and the splash screen manager
-// (DevExpress.XtraWaitForm, DevExpress.XtraSplashScreen). The wait form runs on a thread of its own;
-// descriptions and commands are passed to it with BeginInvoke.
+// (DevExpress.XtraWaitForm, DevExpress.XtraSplashScreen). The wait form is shown on the calling
+// thread (Mono's X11 driver hangs when a second UI thread pumps events while the first one paints)
+// and takes its clicks, a cancel button's, whenever a description or command is sent to it.
 using System;
 using System.Drawing;
-using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraWaitForm;
 
@@ -69,47 +69,19 @@ namespace DevExpress.XtraSplashScreen
                     throw new InvalidOperationException("A splash form is already shown.");
                 CloseForm(false);
             }
-            Rectangle parentBounds = parentForm != null ? parentForm.Bounds : Rectangle.Empty;
-            if (parentState == ParentFormState.Locked && parentForm != null)
+            Form form = (Form)Activator.CreateInstance(formType);
+            if (parentForm != null)
             {
+                form.StartPosition = FormStartPosition.Manual;
+                form.Location = new Point(parentForm.Left + (parentForm.Width - form.Width) / 2,
+                    parentForm.Top + (parentForm.Height - form.Height) / 2);
+                // The caller's thread is busy while the form shows, so its window takes no input.
                 parentForm.Enabled = false;
                 manager.lockedParent = parentForm;
             }
-            // The form runs its own message loop, so it paints and takes clicks (a cancel button)
-            // while the calling thread works.
-            Form form = null;
-            Exception error = null;
-            ManualResetEvent shown = new ManualResetEvent(false);
-            Thread thread = new Thread(() =>
-            {
-                try
-                {
-                    form = (Form)Activator.CreateInstance(formType);
-                    if (!parentBounds.IsEmpty)
-                    {
-                        form.StartPosition = FormStartPosition.Manual;
-                        form.Location = new Point(parentBounds.X + (parentBounds.Width - form.Width) / 2,
-                            parentBounds.Y + (parentBounds.Height - form.Height) / 2);
-                    }
-                    form.Shown += (s, e) => shown.Set();
-                    Application.Run(form);
-                }
-                catch (Exception e)
-                {
-                    error = e;
-                }
-                shown.Set();
-            });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.IsBackground = true;
-            thread.Start();
-            shown.WaitOne();
-            if (error != null)
-            {
-                Unlock();
-                throw new InvalidOperationException("The splash form could not be shown.", error);
-            }
             manager.form = form;
+            form.Show();
+            Application.DoEvents();
         }
 
         public static void CloseForm(bool throwExceptionIfAlreadyClosed)
@@ -124,6 +96,13 @@ namespace DevExpress.XtraSplashScreen
             manager.form = null;
             Unlock();
             Run(form, form.Close);
+        }
+
+        // Lets a shown wait form paint and take clicks while the caller works (the report pages).
+        internal static void ProcessEvents()
+        {
+            if (manager.form != null)
+                Application.DoEvents();
         }
 
         static void Unlock()
@@ -147,21 +126,19 @@ namespace DevExpress.XtraSplashScreen
                 Run(waitForm, () => waitForm.ProcessCommand(cmd, arg));
         }
 
-        // Passes a call to the form's own thread.
+        // Applies a call to the form and lets it paint and take clicks; a call from another
+        // thread (a file watcher's) is passed to the form's thread.
         static void Run(Form form, Action action)
         {
-            try
+            if (form.IsDisposed)
+                return;
+            if (form.InvokeRequired)
             {
-                form.BeginInvoke(new MethodInvoker(() =>
-                {
-                    if (!form.IsDisposed)
-                        action();
-                }));
+                form.BeginInvoke(new MethodInvoker(() => { if (!form.IsDisposed) action(); }));
+                return;
             }
-            catch (InvalidOperationException)
-            {
-                // The form has already closed.
-            }
+            action();
+            Application.DoEvents();
         }
     }
 }

@@ -235,6 +235,26 @@ namespace DevExpress.XtraGrid.Views.Base
         }
     }
 
+    // The grid of a view. When a binding context is given to its form or a parent, it binds its
+    // rows again and selects anew: that is no change of the view's selection.
+    class BindingGrid : DataGridView
+    {
+        internal bool Rebinding;
+
+        protected override void OnBindingContextChanged(EventArgs e)
+        {
+            Rebinding = true;
+            try
+            {
+                base.OnBindingContextChanged(e);
+            }
+            finally
+            {
+                Rebinding = false;
+            }
+        }
+    }
+
     public class ColumnView : BaseView
     {
         IList list;
@@ -634,7 +654,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         internal DataGridView CreateGrid()
         {
-            DataGridView g = new DataGridView
+            DataGridView g = new BindingGrid
             {
                 Dock = DockStyle.Fill,
                 AllowUserToAddRows = false,
@@ -797,7 +817,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         internal virtual void OnGridSelectionChanged()
         {
-            if (syncing)
+            if (syncing || ((BindingGrid)grid).Rebinding)
                 return;
             selected = new HashSet<int>(grid.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index));
             SelectionChanged?.Invoke(this, new SelectionChangedEventArgs());

@@ -42,6 +42,9 @@ namespace DevExpress.XtraReports.UI
             root.RaiseDataSourceDemanded();
             if (root.RaiseBeforePrint())
             {
+                // The first page header shows the first row's values.
+                List<DataRowView> rows = ResolveRows(root);
+                root.CurrentRow = rows != null && rows.Count > 0 ? rows[0] : null;
                 StartPage();
                 PrintReport(root, root.Margins.Left);
                 EndPage();
@@ -57,15 +60,17 @@ namespace DevExpress.XtraReports.UI
 
         private void StartPage()
         {
+            DevExpress.XtraSplashScreen.SplashScreenManager.ProcessEvents();
             page = new ReportPage();
             doc.Pages.Add(page);
             System.Drawing.Printing.Margins m = root.Margins;
             PlaceFixed(FindBand<TopMarginBand>(root), m.Left, 0);
             y = m.Top;
-            y += PlaceFixed(FindBand<PageHeaderBand>(root), m.Left, y);
             contentTop = y;
             PageFooterBand footer = FindBand<PageFooterBand>(root);
             contentBottom = root.PageHeight - m.Bottom - (footer != null && footer.Visible ? footer.HeightF : 0);
+            y += PlaceFixed(FindBand<PageHeaderBand>(root), m.Left, y);
+            contentTop = y;
             foreach (OpenBox box in openBoxes)
             {
                 box.Page = page;
@@ -104,6 +109,14 @@ namespace DevExpress.XtraReports.UI
             foreach (object item in BuildItems(band))
             {
                 Segment segment = item as Segment;
+                XRSubreport subreport = item as XRSubreport;
+                if (subreport != null)
+                {
+                    // A sub-report in a page header (a job summary) flows from where it stands.
+                    y = top + height;
+                    PrintSubreport(subreport, x + subreport.LocationFloat.X);
+                    height = y - top;
+                }
                 if (segment == null)
                     continue;
                 AddToPage(segment, x, top + height);
@@ -240,8 +253,12 @@ namespace DevExpress.XtraReports.UI
                 return;
             report.StopRequested = false;
             report.RaiseDataSourceDemanded();
-            if (report.RaiseBeforePrint())
-                PrintReport(report, x);
+            // The demand may hide the sub-report (a summary shown once).
+            if (!subreport.Visible || !report.RaiseBeforePrint())
+                return;
+            // A sub-report's page header (its column headings) prints once, at its start.
+            PrintBand(FindBand<PageHeaderBand>(report), x);
+            PrintReport(report, x);
         }
 
         private static T FindBand<T>(XtraReportBase report) where T : Band
@@ -479,6 +496,15 @@ namespace DevExpress.XtraReports.UI
                 string column = names[names.Length - 1];
                 if (row != null && row.Table.Columns.Contains(column))
                     return row[column];
+            }
+            // A path that names no table of the data (a sub-report fed a table of its own) reads
+            // its column from the innermost row that has it.
+            string last = path.Substring(path.LastIndexOf('.') + 1);
+            for (XRControl p = control.Parent; p != null; p = p.Parent)
+            {
+                DataRowView view = p is XtraReportBase ? ((XtraReportBase)p).CurrentRow as DataRowView : null;
+                if (view != null && view.Row.Table.Columns.Contains(last))
+                    return view[last];
             }
             return null;
         }
