@@ -29,8 +29,9 @@ namespace LANTATOR
             float[][] data = NE_FE == 0 ? subTest.getfgraphData_NE() : subTest.getfgraphData_FE();
             if (data != null)
             {
+                // SPairs[0] names the limit; the pairs follow it.
                 for (int pair = 0; pair < data.Length; pair++)
-                    pane.AddCurve(subTest.SPairs[pair], Points(freq, data[pair], TP.StartFreqIndex), Utilities.seriesColor[pair % Utilities.seriesColor.Length], SymbolType.None);
+                    pane.AddCurve(subTest.SPairs[pair + 1], Points(freq, data[pair], TP.StartFreqIndex), Utilities.seriesColor[pair % Utilities.seriesColor.Length], SymbolType.None);
             }
             float[] limit = subTest.getLimitData();
             if (limit != null)

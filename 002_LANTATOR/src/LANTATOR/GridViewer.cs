@@ -940,6 +940,26 @@ namespace LANTATOR
                 view.GridControl.Cursor = System.Windows.Forms.Cursors.Default;
         }
 
+        /// <summary>
+        /// The chart column's "click here for detailed view": the view's sub-test in the zoomable
+        /// chart window, near end for the DH rows and far end for the RH rows.
+        /// </summary>
+        void View_RowCellClick(object sender, DevExpress.XtraGrid.Views.Grid.RowCellClickEventArgs e)
+        {
+            DevExpress.XtraGrid.Views.Grid.GridView view = (DevExpress.XtraGrid.Views.Grid.GridView)sender;
+            if (e.Column.FieldName != "Chart")
+                return;
+            TEST_DATA test = this._project.ReadTest(this._project.Connection, this._jobId, Convert.ToInt32(view.GetRowCellValue(e.RowHandle, "TestID")));
+            if (test == null || test.TP == null)
+                return;
+            TwistedPair tp = test.TP;
+            tp.readGraphData(test.TestID, test.Header, this._project.Connection);
+            int subTestType = ChartViewer.GetSubTestDBID(view.LevelName);
+            tp.SUBTEST = new SubTest[] { tp.NEXT, tp.RETURNLOSS, tp.ATTENUATION, tp.ACRN, tp.ACRF, tp.PSNEXT, tp.PSACRN, tp.PSACRF }.FirstOrDefault(t => t != null && t.TestType == subTestType);
+            if (tp.SUBTEST != null)
+                tp.chartFX_UserZoom(this._project.MainF, Convert.ToString(view.GetRowCellValue(e.RowHandle, "HeadType")) == "RH" ? 1 : 0);
+        }
+
         void View_CellMerge(object sender, DevExpress.XtraGrid.Views.Grid.CellMergeEventArgs e)
         {
             if (e.Column.FieldName == "TestType")
@@ -1876,6 +1896,7 @@ namespace LANTATOR
                 View.CellMerge += new DevExpress.XtraGrid.Views.Grid.CellMergeEventHandler(View_CellMerge);
                 View.MouseMove += new MouseEventHandler(View_MouseMove);
                 View.MouseLeave += new EventHandler(View_MouseLeave);
+                View.RowCellClick += new DevExpress.XtraGrid.Views.Grid.RowCellClickEventHandler(View_RowCellClick);
 
                 if (View.Columns["Chart"] != null)
                 {

@@ -325,7 +325,7 @@ namespace LANTATOR
         {
             // A valid target needs a '|' tag, must not sit under the wastebasket root, and must
             // not be a root node itself.
-            return TargetNode != null && TargetNode.Tag.ToString().Contains("|") == true && TargetNode.RootNode.Tag.ToString() != Utilities.TS.Wastebasket && TargetNode.Level > 0;
+            return TargetNode != null && TargetNode.Tag.ToString().Contains("|") == true && TargetNode.RootNode.GetDisplayText(0) != Utilities.TS.Wastebasket && TargetNode.Level > 0;
         }
         internal void InitJobList()
         {
@@ -359,7 +359,7 @@ namespace LANTATOR
                     if (tlJobs.FocusedNode.Tag.ToString().Split("|".ToCharArray()).GetValue(1).ToString() == "")
                         LevelZero = true;
                 }
-                if (tlJobs.FocusedNode.Tag.ToString() == _project.Name || tlJobs.FocusedNode.Tag.ToString() == "Wastebasket" || LevelZero)
+                if (tlJobs.FocusedNode.Tag.ToString() == _project.Name || tlJobs.FocusedNode.Tag.ToString() == "WasteBasket" || LevelZero)
                 {
                     if (ParentOrNoJobClicked != null)
                     {
@@ -533,8 +533,19 @@ namespace LANTATOR
                 return new EventHandler(Restore_ItemClick);
             else if (MenuCaption == Utilities.TS.DelFromPrj)
                 return new EventHandler(Delete_ItemClick);
+            else if (MenuCaption == Utilities.TS.ParentTrail)
+                return new EventHandler(ParentTrail_ItemClick);
 
             else return null;
+        }
+
+        /// <summary>
+        /// The parent trail's item selects the job's parent, or the project for a top-level job.
+        /// </summary>
+        private void ParentTrail_ItemClick(object sender, EventArgs e)
+        {
+            if (tlJobs.FocusedNode != null && tlJobs.FocusedNode.ParentNode != null)
+                tlJobs.FocusedNode.ParentNode.Selected = true;
         }
 
         private void Cut_ItemClick(object sender, EventArgs e)
@@ -641,7 +652,8 @@ namespace LANTATOR
 
         private void EditTests_ItemClick(object sender, EventArgs e)
         {
-            LRSFolder Folder = _project.getFolder(tlJobs.FocusedNode.GetValue(0).ToString());
+            // By ID: jobs under different parents may share a name.
+            LRSFolder Folder = _project.getFolder(Convert.ToInt32(_selectedJob));
             TestEdit test = new TestEdit();
             if (Folder != null)
             {
@@ -661,7 +673,7 @@ namespace LANTATOR
                 SelectFolder(Folder);
             }
         }
-        private void Paste_ItemClick(object sender, EventArgs e)
+        internal void Paste_ItemClick(object sender, EventArgs e)
         {
             string ClipboardText = Clipboard.GetText();
             Paste(ClipboardText, _selectedJob);

@@ -760,20 +760,7 @@ namespace LANTATOR
         {
             DataTable children = source.Query("SELECT ID, Name, FolderTypeID FROM Folder WHERE ParentFolderID=@p0 AND ParentID<>-1 ORDER BY ID", sourceJob);
             foreach (DataRow test in source.Query("SELECT * FROM Test WHERE ParentID=@p0 ORDER BY ID", sourceJob).Rows)
-            {
-                int sourceTest = ToInt(test["ID"]);
-                test["ParentID"] = newJob;
-                InsertRow("Test", test);
-                int newTest = ToInt(test["ID"]);
-                foreach (string table in TestTables)
-                {
-                    foreach (DataRow row in source.Query("SELECT * FROM " + table + " WHERE ParentID=@p0", sourceTest).Rows)
-                    {
-                        row["ParentID"] = newTest;
-                        InsertRow(table, row);
-                    }
-                }
-            }
+                CopyTest(source, test, newJob);
             if (!subJobs)
                 return;
             foreach (DataRow child in children.Rows)
@@ -783,6 +770,72 @@ namespace LANTATOR
                     throw new InvalidOperationException();
                 CopyJob(source, ToInt(child["ID"]), folder.FolderID, true);
             }
+        }
+
+        /// <summary>
+        /// Copies the test (its Test row of source) with its measurement rows into job.
+        /// </summary>
+        private void CopyTest(LRSProject source, DataRow test, int job)
+        {
+            int sourceTest = ToInt(test["ID"]);
+            test["ParentID"] = job;
+            InsertRow("Test", test);
+            int newTest = ToInt(test["ID"]);
+            foreach (string table in TestTables)
+            {
+                foreach (DataRow row in source.Query("SELECT * FROM " + table + " WHERE ParentID=@p0", sourceTest).Rows)
+                {
+                    row["ParentID"] = newTest;
+                    InsertRow(table, row);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Pastes the tests (IDs comma separated) of the project file sourceDatabase (this one or
+        /// another) into job: copied, or with move set taken out of their job. A job holds the
+        /// tests of one tester, whose kind its tree icon and test views follow: false, with
+        /// nothing pasted, when the tests would bring in another.
+        /// </summary>
+        public bool PasteTests(string sourceDatabase, string testIDs, int job, bool move)
+        {
+            LRSProject source = IsThisDatabase(sourceDatabase) ? this : new LRSProject(sourceDatabase);
+            try
+            {
+                if (!source.PrjOpen)
+                    return false;
+                List<DataRow> tests = testIDs.Split(',').Select(id => source.Query("SELECT * FROM Test WHERE ID=@p0", int.Parse(id)))
+                    .Where(t => t.Rows.Count == 1).Select(t => t.Rows[0]).ToList();
+                List<object> testers = Query("SELECT Tester FROM Test WHERE ParentID=@p0", job).Rows.Cast<DataRow>().Select(r => r[0]).ToList();
+                if (tests.Count == 0 || testers.Concat(tests.Select(t => t["Tester"])).Distinct().Count() > 1)
+                    return false;
+                string ids = string.Join(",", tests.Select(t => t["ID"]));
+                if (move && source == this)
+                    return InTransaction(() => tests.ForEach(t => Execute("UPDATE Test SET ParentID=@p0 WHERE ID=@p1", job, t["ID"])));
+                return InTransaction(() => tests.ForEach(t => CopyTest(source, t, job))) && (!move || source.DeleteTests(ids));
+            }
+            finally
+            {
+                if (source != this)
+                    source.Close();
+            }
+        }
+
+        /// <summary>
+        /// Deletes the tests (IDs comma separated) with their measurement rows.
+        /// </summary>
+        public bool DeleteTests(string testIDs)
+        {
+            return InTransaction(() =>
+            {
+                foreach (int id in testIDs.Split(',').Select(int.Parse))
+                {
+                    foreach (string table in TestTables)
+                        Execute("DELETE FROM " + table + " WHERE ParentID=@p0", id);
+                    Execute("DELETE FROM STWiremap WHERE TestID=@p0", id);
+                    Execute("DELETE FROM Test WHERE ID=@p0", id);
+                }
+            });
         }
         #endregion
 

@@ -41,13 +41,23 @@ namespace LANTATOR
             jobsExplorer.JobSelected += new JobsExplorer.JobSelectedEventHandler(jobsExplorer_JobSelected);
             jobsExplorer.ParentOrNoJobClicked += new JobsExplorer.ParentOrNoJobClickedEventHandler(ClearTestViews);
             jobsExplorer.JobDeleted += delegate (LRSFolder folder) { ClearTestViews(); };
-            jobsExplorer.PasteItemClicked += new JobsExplorer.PasteItemClickedEventHandler(gridViewer.RefreshDatasource);
+            jobsExplorer.PasteItemClicked += new JobsExplorer.PasteItemClickedEventHandler(jobsExplorer_PasteItemClicked);
             jobsExplorer.RefreshSelectedTestsList += new JobsExplorer.RefreshSelectedTestsListEventHandler(gridViewer.RefreshDatasource);
 
             SaveLanguageSetting();
             SetUnits(storage["Feet"] is bool && (bool)storage["Feet"]);
             SetWiremap(storage["Wiremap"] is int ? (Utilities.WiremapOptions)(int)storage["Wiremap"] : Utilities.WiremapOptions.STD);
             LocalizeAll();
+            if (File.Exists(GridLayoutFile))
+                gridViewer.RestoreLayoutFromXML(GridLayoutFile);
+        }
+
+        /// <summary>
+        /// The test grid's columns as the user left them, kept from one session to the next.
+        /// </summary>
+        private static string GridLayoutFile
+        {
+            get { return Path.Combine(Application.LocalUserAppDataPath, "TestGrid.xml"); }
         }
 
         /// <summary>
@@ -182,6 +192,7 @@ namespace LANTATOR
 
         protected override void OnFormClosed(FormClosedEventArgs e)
         {
+            gridViewer.SaveLayoutToXML(GridLayoutFile);
             CloseProject();
             base.OnFormClosed(e);
         }
@@ -235,11 +246,13 @@ namespace LANTATOR
             }
             gridViewer.RenewTestList(job, JobType);
             gridViewer.PopulateSummaryGrid(testIDs);
+            gridViewer.SplitContainer.PanelVisibility = DevExpress.XtraEditors.SplitPanelVisibility.Both;
         }
 
         private void ClearTestViews()
         {
             gridViewer.TestDetailsGrid.DataSource = null;
+            gridViewer.SplitContainer.PanelVisibility = DevExpress.XtraEditors.SplitPanelVisibility.Panel2;
             currentFolder = null;
             currentTestData = null;
             ClearDataGraphView();
@@ -307,6 +320,84 @@ namespace LANTATOR
         }
         #endregion
 
+        #region Copy, cut, paste and delete tests
+        /// <summary>
+        /// Edit ▸ Copy or Cut: the tests selected in the test grid go on the clipboard as
+        /// "IDCCOPYCSV|project file|job|test IDs|Copy or Cut", which JobsExplorer's Paste takes, in
+        /// this or another running copy of the program.
+        /// </summary>
+        private void CopyTests_Click(object sender, EventArgs e)
+        {
+            CopyCutMode mode = sender == cutToolStripMenuItem || sender == CutToolStripButton ? CopyCutMode.Cut : CopyCutMode.Copy;
+            string tests = currentFolder == null ? "" : gridViewer.CopyFilter;
+            if (tests == "")
+            {
+                MessageBox.Show(TS.NoTestsSelCopy, mode == CopyCutMode.Cut ? TS.Cut : TS.Copy, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            Clipboard.SetText("IDCCOPYCSV|" + currentProject.FullDatabasePath + "|" + gridViewer.CopyJob + "|" + tests + "|" + mode);
+            StatusStripLabel.Text = mode == CopyCutMode.Cut ? TS.SelTestsRdyCut : TS.SelTestsRdyCopy;
+        }
+
+        private void PasteTests_Click(object sender, EventArgs e)
+        {
+            if (currentProject != null)
+                jobsExplorer.Paste_ItemClick(sender, e);
+        }
+
+        /// <summary>
+        /// JobsExplorer's Paste of clipboard text that is not a job: the tests that Copy or Cut put
+        /// there go into the selected job, if they come from its tester; a cut takes them out of
+        /// their job.
+        /// </summary>
+        private void jobsExplorer_PasteItemClicked()
+        {
+            string[] items = Clipboard.GetText().Split('|');
+            if (items.Length != 5 || items[0] != "IDCCOPYCSV")
+            {
+                MessageBox.Show(TS.NoTesSelPastPlSeltestsCopy, TS.Paste, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            bool cut = items[4] == CopyCutMode.Cut.ToString();
+            if (!currentProject.PasteTests(items[1], items[3], int.Parse(jobsExplorer.SelectedJobID), cut))
+            {
+                MessageBox.Show(TS.TestAddOnlCompJobPlEnsure, TS.IncompTestCopy, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            if (cut)
+                Clipboard.Clear();
+            RefreshProject();
+            if (cut && items[1] != currentProject.FullDatabasePath)
+                MessageBox.Show(TS.DataMovedExternalRefreshSource, TS.RefreshSourceInstance, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        }
+
+        /// <summary>
+        /// Edit ▸ Delete: the tests selected in the test grid leave the project, once confirmed.
+        /// </summary>
+        private void DeleteTests_Click(object sender, EventArgs e)
+        {
+            string tests = currentFolder == null ? "" : gridViewer.CopyFilter;
+            if (tests == "")
+            {
+                MessageBox.Show(TS.NoTestsSelRemovePlSel, TS.DeleteTests, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            if (MessageBox.Show(TS.AreYoSurDelSelTest, TS.DeleteTests, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
+                return;
+            LRSFolder folder = currentFolder;
+            StatusStripLabel.Text = TS.DeletingTestsPlWait;
+            currentProject.DeleteTests(tests);
+            StatusStripLabel.Text = "";
+            RefreshProject();
+            jobsExplorer.SelectFolder(folder);
+        }
+
+        private void gridColumnsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            gridViewer.RestoreDefaultView();
+        }
+        #endregion
+
         #region Import and upload
         private void importToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -317,7 +408,7 @@ namespace LANTATOR
             // A LANTEK I raw tree (stored_tests: JobSummary, FileSummary<n>, <job>.job\*.itf) is
             // converted first; each converted job folder is then imported as a job.
             string staged = LANTEKHelper.CreateLANTEK1Tests(currentProject, dir.FullName);
-            foreach (DirectoryInfo job in false ? new DirectoryInfo(staged).GetDirectories("*.job") : new[] { dir })
+            foreach (DirectoryInfo job in Directory.Exists(staged) ? new DirectoryInfo(staged).GetDirectories("*.job") : new[] { dir })
             {
                 StatusProgressBar.Value = 0;
                 StatusProgressBar.Maximum = job.GetFiles().Length;
@@ -531,6 +622,11 @@ namespace LANTATOR
             exitToolStripMenuItem.Text = TS.Exit;
             editToolStripMenuItem.Text = TS.Edit;
             editTeststoolStripMenuItem.Text = TS.EditTests;
+            cutToolStripMenuItem.Text = CutToolStripButton.Text = TS.Cut;
+            copyToolStripMenuItem.Text = CopyToolStripButton.Text = TS.Copy;
+            pasteToolStripMenuItem.Text = PasteToolStripButton.Text = TS.Paste;
+            deleteToolStripMenuItem.Text = DelToolStripButton.Text = TS.Delete;
+            gridColumnsToolStripMenuItem.Text = TS.DefaultCols;
             optionsToolStripMenuItem.Text = TS.Options;
             languageToolStripMenuItem.Text = TS.Language;
             englishToolStripMenuItem.Text = TS.English;

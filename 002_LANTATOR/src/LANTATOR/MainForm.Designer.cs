@@ -44,6 +44,11 @@ namespace LANTATOR
             this.exitToolStripMenuItem = new ToolStripMenuItem(null, null, this.exitToolStripMenuItem_Click);
             this.editToolStripMenuItem = new ToolStripMenuItem();
             this.editTeststoolStripMenuItem = new ToolStripMenuItem(null, null, this.editTeststoolStripMenuItem_Click);
+            this.cutToolStripMenuItem = new ToolStripMenuItem(null, Resources.cut, this.CopyTests_Click);
+            this.copyToolStripMenuItem = new ToolStripMenuItem(null, Resources.copy, this.CopyTests_Click);
+            this.pasteToolStripMenuItem = new ToolStripMenuItem(null, Resources.paste, this.PasteTests_Click);
+            this.deleteToolStripMenuItem = new ToolStripMenuItem(null, Resources.delete, this.DeleteTests_Click);
+            this.gridColumnsToolStripMenuItem = new ToolStripMenuItem(null, null, this.gridColumnsToolStripMenuItem_Click);
             this.optionsToolStripMenuItem = new ToolStripMenuItem();
             this.languageToolStripMenuItem = new ToolStripMenuItem();
             this.englishToolStripMenuItem = new ToolStripMenuItem(null, null, this.Language_Click);
@@ -71,6 +76,11 @@ namespace LANTATOR
             this.SaveToolStripButton = new ToolStripButton(null, Resources.save, this.saveAsToolStripMenuItem_Click);
             this.toolStripSeparator5 = new ToolStripSeparator();
             this.PrintToolStripButton = new ToolStripButton(null, Resources.print, this.printToolStripMenuItem_Click);
+            this.toolStripSeparator1 = new ToolStripSeparator();
+            this.CutToolStripButton = new ToolStripButton(null, Resources.cut, this.CopyTests_Click);
+            this.CopyToolStripButton = new ToolStripButton(null, Resources.copy, this.CopyTests_Click);
+            this.PasteToolStripButton = new ToolStripButton(null, Resources.paste, this.PasteTests_Click);
+            this.DelToolStripButton = new ToolStripButton(null, Resources.delete, this.DeleteTests_Click);
             this.toolStripSeparator2 = new ToolStripSeparator();
             this.FindTesterToolStripButton = new ToolStripButton(null, Resources.findTester, this.uploadToolStripMenuItem_Click);
             this.UploadToolStripButton = new ToolStripButton(null, Resources.upload, this.UploadToolStripButton_Click);
@@ -184,7 +194,9 @@ namespace LANTATOR
                 this.PageSetupToolStripMenuItem, this.printPreviewToolStripMenuItem, this.printToolStripMenuItem, this.PDFMenuItem,
                 this.toolStripSeparator8, this.menuRecentPrj, this.toolStripSeparator9, this.exitToolStripMenuItem });
             this.menuRecentPrj.Enabled = false;
-            this.editToolStripMenuItem.DropDownItems.Add(this.editTeststoolStripMenuItem);
+            this.editToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] {
+                this.cutToolStripMenuItem, this.copyToolStripMenuItem, this.pasteToolStripMenuItem, this.deleteToolStripMenuItem,
+                this.editTeststoolStripMenuItem });
             this.englishToolStripMenuItem.Tag = "English";
             this.franToolStripMenuItem.Tag = "French";
             this.deutchToolStripMenuItem.Tag = "German";
@@ -204,7 +216,7 @@ namespace LANTATOR
                 this.standardToolStripMenuItem, this.aToolStripMenuItem, this.bToolStripMenuItem, this.tERAToolStripMenuItem });
             this.optionsToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] {
                 this.languageToolStripMenuItem, this.unitsColumnsToolStripMenuItem, this.wiremapToolStripMenuItem,
-                this.HeadFootToolStripmenuItem, this.changeLogoToolStripMenuItem });
+                this.HeadFootToolStripmenuItem, this.changeLogoToolStripMenuItem, this.gridColumnsToolStripMenuItem });
             this.testsToolStripMenuItem.DropDownItems.Add(this.uploadToolStripMenuItem);
             this.menuStrip1.Items.AddRange(new ToolStripItem[] {
                 this.fileToolStripMenuItem, this.editToolStripMenuItem, this.optionsToolStripMenuItem, this.testsToolStripMenuItem });
@@ -213,7 +225,8 @@ namespace LANTATOR
             //
             this.toolStrip1.Items.AddRange(new ToolStripItem[] {
                 this.NewToolStripButton, this.OpenToolStripButton, this.SaveToolStripButton, this.toolStripSeparator5,
-                this.PrintToolStripButton, this.toolStripSeparator2, this.FindTesterToolStripButton, this.UploadToolStripButton });
+                this.PrintToolStripButton, this.toolStripSeparator1, this.CutToolStripButton, this.CopyToolStripButton,
+                this.PasteToolStripButton, this.DelToolStripButton, this.toolStripSeparator2, this.FindTesterToolStripButton, this.UploadToolStripButton });
             //
             // statusStrip1
             //

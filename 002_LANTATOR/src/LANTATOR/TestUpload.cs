@@ -1521,6 +1521,7 @@ namespace LANTATOR
         {
             bool success = false;
             // ZenroNor reads the summaries and the job folders in stored_tests; drive is the folder above it.
+            drive += ZenroNor.DataBaseConstants.ROOTDIRECTORY;
             bool readSuccess = false;
             ZenroNor.ParseTests pt = new ZenroNor.ParseTests();
             ZenroNor.Job job = new ZenroNor.Job(drive, ref readSuccess);
@@ -1595,6 +1596,7 @@ namespace LANTATOR
         public void UploadLanTEKI(TestTypes tests, ref LRSProject project, string drive)
         {
             // ZenroNor reads the summaries and the job folders in stored_tests; drive is the folder above it.
+            drive += ZenroNor.DataBaseConstants.ROOTDIRECTORY;
             bool readSuccess=false;
             ZenroNor.ParseTests pt = new ZenroNor.ParseTests();
             ZenroNor.Job job = new ZenroNor.Job(drive, ref readSuccess);
@@ -2001,6 +2003,7 @@ namespace LANTATOR
             testsPerStep = 0;
             testcount = 0;
             // The messages of the serial exchange need the texts though no main form is given.
+            TS = Utilities.TS;
             if (tester.Device == DeviceType.Serial)
             {
                 sp = tester.serialport;

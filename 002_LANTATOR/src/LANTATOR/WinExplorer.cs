@@ -797,7 +797,7 @@ namespace LANTATOR
                 strFilter = strFilter + "'Failed'";
             else
                 // All Tests takes every file, also one whose name tells no result.
-                strFilter = strFilter + "'Passed'" + " or " + strFilter + "'Failed'";
+                strFilter = "";
             return strFilter;
         }
 

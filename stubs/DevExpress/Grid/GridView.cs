@@ -44,6 +44,20 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public delegate void CellMergeEventHandler(object sender, CellMergeEventArgs e);
 
+    public class RowCellClickEventArgs : EventArgs
+    {
+        internal RowCellClickEventArgs(int rowHandle, GridColumn column)
+        {
+            RowHandle = rowHandle;
+            Column = column;
+        }
+
+        public int RowHandle { get; }
+        public GridColumn Column { get; }
+    }
+
+    public delegate void RowCellClickEventHandler(object sender, RowCellClickEventArgs e);
+
     public class CustomMasterRowEventArgs : EventArgs
     {
         internal CustomMasterRowEventArgs(int rowHandle, int relationIndex)
@@ -221,6 +235,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         public event CellMergeEventHandler CellMerge;
+        public event RowCellClickEventHandler RowCellClick;
         public event CustomMasterRowEventHandler MasterRowExpanded;
         public event MasterRowCanExpandEventHandler MasterRowExpanding;
         public event MasterRowGetChildListEventHandler MasterRowGetChildList;
@@ -494,6 +509,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         internal override void OnCellClick(DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex >= 0 && ColumnAt(e.ColumnIndex) != null)
+                RowCellClick?.Invoke(this, new RowCellClickEventArgs(e.RowIndex, ColumnAt(e.ColumnIndex)));
             if (!HasExpandColumn || e.ColumnIndex != 0 || e.RowIndex < 0)
                 return;
             SetFocused(e.RowIndex);
