@@ -35,19 +35,7 @@ namespace LANTATOR
     /// </summary>
     public enum DiagramTypeIndex
     {
-        MainResults,
-        Summary2,
-        Wiremap,
-        PairData,
-        NEXT,
-        ReturnLoss,
-        InsertionLoss,
-        ACRN,
-        ACRF,
-        PSNEXT,
-        PSACRN,
-        PSACRF,
-        TDNEXT,
-        TDReturnLoss
+        MainResults = 0,
+        Wiremap = 2
     }
 }

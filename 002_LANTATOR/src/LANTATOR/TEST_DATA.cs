@@ -19,7 +19,6 @@ namespace LANTATOR
         /// (ZenroNor.ParseTests.WriteConvertedTest).
         /// </summary>
         private const int PAD_LEN = 40;
-        private const int TESTER_TYPE_LEN = 32;
         private const string SIGNALTEK = "SignalTek";
 
         public TestHeader Header { get; set; } = new TestHeader();

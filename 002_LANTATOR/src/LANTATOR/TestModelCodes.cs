@@ -135,7 +135,6 @@ namespace LANTATOR
     /// </summary>
     public enum LengthTableIndex
     {
-        mtables = 0,
         fttables = 1
     }
 
