@@ -141,9 +141,8 @@ namespace DevExpress.Utils
 
 namespace DevExpress.Images
 {
-    // The DX image gallery. Its art is not available, so each image is a bitmap of the size that
-    // the gallery path names (…_32x32.png or …_16x16.png): a green tick for "apply" (pass), a red
-    // cross for "cancel" (fail), blank for the others.
+    // The DX image gallery. Its art is not available, so each image is a blank bitmap of the size
+    // that the gallery path names (…_32x32.png or …_16x16.png).
     public class ImageResourceCache
     {
         public static ImageResourceCache Default { get; } = new ImageResourceCache();
@@ -151,19 +150,7 @@ namespace DevExpress.Images
         public Image GetImage(string path)
         {
             int size = path != null && path.Contains("32x32") ? 32 : 16;
-            Bitmap bitmap = new Bitmap(size, size);
-            using (Graphics g = Graphics.FromImage(bitmap))
-            using (Pen pen = new Pen(path != null && path.Contains("apply") ? Color.Green : Color.Red, size / 6f))
-            {
-                if (path != null && path.Contains("apply"))
-                    g.DrawLines(pen, new[] { new PointF(size * 0.15f, size * 0.55f), new PointF(size * 0.4f, size * 0.8f), new PointF(size * 0.85f, size * 0.2f) });
-                else if (path != null && path.Contains("cancel"))
-                {
-                    g.DrawLine(pen, size * 0.2f, size * 0.2f, size * 0.8f, size * 0.8f);
-                    g.DrawLine(pen, size * 0.8f, size * 0.2f, size * 0.2f, size * 0.8f);
-                }
-            }
-            return bitmap;
+            return new Bitmap(size, size);
         }
     }
 }
