@@ -181,12 +181,17 @@ namespace LANTATOR.Tests
             return count;
         }
 
-        // The texts the stand-in's report document drew on its pages.
-        private static string DrawnText(XtraReport report)
+        // The texts the stand-in's report document drew, page by page.
+        private static string[] PageTexts(XtraReport report)
         {
             object document = Field<object>(report, "document");
-            IEnumerable<object> bricks = Field<IList>(document, "Pages").Cast<object>().SelectMany(page => Field<IList>(page, "Bricks").Cast<object>());
-            return string.Join("|", bricks.Where(b => b.GetType().Name == "TextBrick").Select(b => Field<string>(b, "Text")));
+            return Field<IList>(document, "Pages").Cast<object>().Select(page => string.Join("|", Field<IList>(page, "Bricks").Cast<object>()
+                .Where(b => b.GetType().Name == "TextBrick").Select(b => Field<string>(b, "Text")))).ToArray();
+        }
+
+        private static string DrawnText(XtraReport report)
+        {
+            return string.Join("|", PageTexts(report));
         }
 
         private static DataTable Tests(string testIDs)
@@ -224,6 +229,8 @@ namespace LANTATOR.Tests
             // The twisted pair test fails on one NEXT pair combination, 1 dB under its limit.
             Assert.Contains(" FAIL", text);
             Assert.Contains("-1.0", text);
+            // The last test ends the last page: no page is left empty after it.
+            Assert.Contains("FIBER-001", PageTexts(brief).Last());
 
             Assert.IsType<rptTestsMain2>(detailed);
             Assert.True(File.Exists(detailedFile));
@@ -233,6 +240,7 @@ namespace LANTATOR.Tests
             Assert.Contains(" Fail", text);
             Assert.Contains("-1.0dB", text);
             Assert.Contains("7,8-3,6", text);
+            Assert.Contains("FIBER-001", PageTexts(detailed).Last());
         }
 
         [Fact]

@@ -153,6 +153,9 @@ namespace DevExpress.XtraReports.UI
                 return;
             if (pendingBreak)
             {
+                // An empty strip after a break is dropped, so a break with nothing after it adds no page.
+                if (segment.Bricks.Count == 0)
+                    return;
                 pendingBreak = false;
                 BreakIfContent();
             }
@@ -223,7 +226,7 @@ namespace DevExpress.XtraReports.UI
             printCount.TryGetValue(band, out count);
             printCount[band] = count + 1;
             if (band.PageBreak == PageBreak.BeforeBandExceptFirstEntry && count > 0)
-                BreakIfContent();
+                pendingBreak = true;
             bool first = true;
             foreach (object item in BuildItems(band))
             {
@@ -239,7 +242,7 @@ namespace DevExpress.XtraReports.UI
                 else if (subreport != null)
                     PrintSubreport(subreport, x + subreport.LocationFloat.X);
                 else
-                    BreakIfContent();
+                    pendingBreak = true;
             }
             if (band.PageBreak == PageBreak.AfterBandExcludingEmptyDetails)
                 pendingBreak = true;
