@@ -217,6 +217,9 @@ namespace LANTATOR.Tests
 
             XtraReport brief = Pdf(Report.Type.Brief, briefFile);
             XtraReport detailed = Pdf(Report.Type.Detailed, detailedFile);
+            string testIDs = Grid().GetFilterString();
+            XtraReport preview = ReportLauncher.Create(Tests(testIDs), testIDs, "", new Report.PrintOptions { type = Report.Type.Detailed }, false, PDFType.PDFWithPreview, main);
+            preview.CreateDocument();
 
             Assert.IsType<rptBrief2>(brief);
             // The code's name: the project folder, then the project name and the report type.
@@ -241,6 +244,9 @@ namespace LANTATOR.Tests
             Assert.Contains("-1.0dB", text);
             Assert.Contains("7,8-3,6", text);
             Assert.Contains("FIBER-001", PageTexts(detailed).Last());
+            // With preview the twisted pair test's wiremap band prints as it does for the PDF only.
+            Assert.Contains("|" + Utilities.TS.Wiremap + "|", text);
+            Assert.Contains("|" + Utilities.TS.Wiremap + "|", DrawnText(preview));
         }
 
         [Fact]

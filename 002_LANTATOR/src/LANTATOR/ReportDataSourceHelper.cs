@@ -271,7 +271,7 @@ namespace LANTATOR
                 if (WiremapDataTable != null)
                 {
                     // The Wiremap table is added empty. Its rows are filled later, one per test,
-                    // in AddLantekChart when IncludeWiremap is set.
+                    // when IncludeWiremap is set (by AddLantekChart when charts are included).
                     DataSet.Tables.Add(WiremapDataTable);
                     DataSet.Tables[DataSet.Tables.Count - 1].TableName = "Wiremap";
 
@@ -283,7 +283,13 @@ namespace LANTATOR
                 // The splash form is closed before charting, because AddLantekChart opens its own
                 // progress form.
                 if (ShowProgressbar)SplashScreenManager.CloseForm(false);
-                if (!IncludeCharts) return DataSet;
+                if (!IncludeCharts)
+                {
+                    if (IncludeWiremap)
+                        foreach (DataRow Row in DataSet.Tables["Tests"].Rows)
+                            DataSet.Tables["Wiremap"].Rows.Add(Row["ID"], null, DataSourceHelper.GetLantekWireMapImage(_project, Row, WiremapType));
+                    return DataSet;
+                }
 
                 return AddLantekChart(DataSet, ChartType, WiremapType, IsLanTEKI, IncludeWiremap, true, ParentForm);
             }

@@ -83,9 +83,10 @@ namespace LANTATOR
                 return singleLine;
             }
             // The detailed report reads its wiremaps and charts from the data for PDFOnly and draws
-            // them test by test with preview; the brief one always draws them itself.
+            // them test by test with preview, where its wiremap band still prints once a Wiremap
+            // row; the brief one always draws them itself.
             bool charts = options.type == Report.Type.Detailed && pdfType == PDFType.PDFOnly;
-            DataSet data = ReportDataSourceHelper.GetDetailedDataset(testIDs, unit, wiremap, chart, lanTEKI, options.type, true, charts, true, parent);
+            DataSet data = ReportDataSourceHelper.GetDetailedDataset(testIDs, unit, wiremap, chart, lanTEKI, options.type, options.type == Report.Type.Detailed, charts, true, parent);
             SplashScreenManager.CloseForm(false);
             if (data == null)
                 return null;
