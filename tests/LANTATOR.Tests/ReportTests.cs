@@ -64,7 +64,8 @@ namespace LANTATOR.Tests
             Directory.Delete(dir, true);
         }
 
-        // JOB1 holds a twisted pair test that fails NEXT and a fiber test that passes; STJOB the two
+        // JOB1 holds a twisted pair test that fails NEXT and a fiber test that passes, JOB2 two
+        // copies of that twisted pair test; STJOB the two
         // SignalTEK tests of the report file, saved as File ▸ Import SignalTEK saves them.
         private string MakeProject()
         {
@@ -73,6 +74,9 @@ namespace LANTATOR.Tests
             Assert.True(project.CreateFolders("JOB1"));
             Assert.True(project.AddToFolder("JOB1", new FileInfo(Path.Combine("data", "TP-LT2-001.LT2")), false));
             Assert.True(project.AddToFolder("JOB1", new FileInfo(Path.Combine("data", "FIBER-001.LT2")), false));
+            Assert.True(project.CreateFolders("JOB2"));
+            Assert.True(project.AddToFolder("JOB2", new FileInfo(Path.Combine("data", "TP-LT2-001.LT2")), false));
+            Assert.True(project.AddToFolder("JOB2", new FileInfo(Path.Combine("data", "TP-LT2-001.LT2")), false));
             XPathNavigator nav = SignalTEKFileReader.GetXMLNavigator(SignalTEKFileReader.GetXMLDocument(Path.Combine("data", "SIGNALTEK-REPORT.xml")));
             S_Address address = SignalTEKFileReader.GetSignalTEKAddress(nav);
             LRSFolder job = new LRSFolder("STJOB");
@@ -217,9 +221,6 @@ namespace LANTATOR.Tests
 
             XtraReport brief = Pdf(Report.Type.Brief, briefFile);
             XtraReport detailed = Pdf(Report.Type.Detailed, detailedFile);
-            string testIDs = Grid().GetFilterString();
-            XtraReport preview = ReportLauncher.Create(Tests(testIDs), testIDs, "", new Report.PrintOptions { type = Report.Type.Detailed }, false, PDFType.PDFWithPreview, main);
-            preview.CreateDocument();
 
             Assert.IsType<rptBrief2>(brief);
             // The code's name: the project folder, then the project name and the report type.
@@ -244,9 +245,16 @@ namespace LANTATOR.Tests
             Assert.Contains("-1.0dB", text);
             Assert.Contains("7,8-3,6", text);
             Assert.Contains("FIBER-001", PageTexts(detailed).Last());
-            // With preview the twisted pair test's wiremap band prints as it does for the PDF only.
-            Assert.Contains("|" + Utilities.TS.Wiremap + "|", text);
-            Assert.Contains("|" + Utilities.TS.Wiremap + "|", DrawnText(preview));
+
+            // Each twisted pair test has its wiremap band, PDF only and with preview.
+            SelectTestsOf("JOB2");
+            string testIDs = Grid().GetFilterString();
+            foreach (PDFType pdfType in new[] { PDFType.PDFOnly, PDFType.PDFWithPreview })
+            {
+                XtraReport report = ReportLauncher.Create(Tests(testIDs), testIDs, "", new Report.PrintOptions { type = Report.Type.Detailed }, false, pdfType, main);
+                report.CreateDocument();
+                Assert.Equal(2, DrawnText(report).Split('|').Count(t => t == Utilities.TS.Wiremap));
+            }
         }
 
         [Fact]

@@ -657,12 +657,10 @@ namespace LANTATOR
 
 
                     }
-                    // If one chart fails to produce data, the method returns at once. The
-                    // remaining tests get no charts or wiremaps, and the progress form is left
-                    // open.
+                    // A sub-test whose chart can't be made keeps an empty Chart cell.
                     if (ChartData == null)
                     {
-                         return DataSet;                      
+                         continue;
 
                     }
 

@@ -572,8 +572,7 @@ namespace LANTATOR
                 // group. That is why _currentCharts already belongs to the current subtest here.
                 if (_pdfType == PDFType.PDFOnly)
                 {
-                    if(!Convert.IsDBNull(Row["Chart"]))
-                    xrPictureBox3.Image = ImageHelper.ByteArrayToImage((byte[])Row["Chart"]);
+                    xrPictureBox3.Image = Convert.IsDBNull(Row["Chart"]) ? null : ImageHelper.ByteArrayToImage((byte[])Row["Chart"]);
                 }
                 else
                 {
