@@ -164,6 +164,7 @@ namespace LANTATOR.Tests
             Assert.Equal(0, pass.TestResult);
             Assert.Equal(45.7, pass.ST.S_WIREMAP.LengthSummary(), 1);
             Assert.Equal(new[] { "Up", "1000BaseT", "Full", "MDI" }, pass.ST.S_LINK.getDataStrings());
+            Assert.Equal("1000BaseT", project.GetDataTable(DataSourceHelper.S_SQLQueryLink.Replace("@TestIDs", pass.TestID.ToString())).Rows[0]["Rate"]);
             Assert.Equal("192.168.1.20", pass.ST.S_DHCP.IP_Address);
             Assert.Equal(4u, pass.ST.S_PING.Received);
             Assert.Equal(100000ul, pass.ST.S_CABLE.Received);

@@ -384,8 +384,8 @@ namespace LANTATOR
         public static string S_SQLQueryWiremap = "Select * from STWiremap where TestID in (@TestIDs)";
 
         public static string S_SQLQueryLink = @"Select ParentID as TestID, Case When Result=2 Then 'Pass' Else 'Fail' End As ResultValue, 'Link Establishment Test' As TestType, Case Status When 0 Then 'Down' Else 'Up' End As Status, 
-                            Case Rate When 1 Then '10BaseT' When 2 Then '100BaseT' When 3 Then '1000BaseT' When 4 Then '1000BaseLX' When 5 Then '1000BaseSX' 
-                            When 6 Then '1000BaseZX' When 7 Then 'AutoNegotiate' Else 'N/A' End As Rate, 
+                            Case Rate When 0 Then '10BaseT' When 1 Then '100BaseT' When 2 Then '1000BaseT' When 3 Then '1000BaseLX' When 4 Then '1000BaseSX' 
+                            When 5 Then '1000BaseZX' When 6 Then 'AutoNegotiate' Else 'N/A' End As Rate, 
                             Case Duplex When 0 Then 'Half' Else 'Full' End As Duplex, 
                             Case MDI When 0 Then 'MDI' Else 'MDIX' End As MDI from S_Link where ParentID in (@TestIDs)";
 
