@@ -350,7 +350,9 @@ namespace LANTATOR.Tests
         public void ExpandedTestShowsItsTabsValuesChartsAndZoomedChart()
         {
             Start();
+            Click("feetToolStripMenuItem");
             Select("JOB1");
+            Assert.Equal(TS.None, ((ColumnView)Detail("TP-LT2-001", 2)).GetRowCellValue(0, "Faults"));
             GridView next = (GridView)Detail("TP-LT2-001", 4);
             TabControl tabs = Find<TabControl>(Viewer);
             Assert.Equal(new[] { "Summary 1", "Summary 2", "Wiremap", "Pair Data", "NEXT", "Return Loss", "Insertion Loss", "ACR-N", "ACR-F", "PS NEXT", "PS ACR-N", "PS ACR-F" },
@@ -571,12 +573,13 @@ namespace LANTATOR.Tests
         }
 
         [Fact]
-        public void SubTestRowsArePassFailOrMarginalByTheirBits()
+        public void SubTestRowsAndWiremapFaultsFollowTheirBits()
         {
             Start();
             // The NEXT pass and marginal bits of the near end's first four pair combinations:
-            // pass, marginal pass, marginal fail, fail.
+            // pass, marginal pass, marginal fail, fail. Pin 3 open, pins 1 and 2 shorted at DH.
             main.currentProject.ExecuteQuery("UPDATE [NEXT] SET Pass_NE=12, Marginal_NE=6 WHERE ParentID=1", true);
+            main.currentProject.ExecuteQuery("UPDATE Wiremap SET Thrumap3=0, NEShorts1=2, NEShorts2=1 WHERE ParentID=1", true);
             Select("JOB1");
             GridView next = (GridView)Detail("TP-LT2-001", 4);
 
@@ -584,6 +587,8 @@ namespace LANTATOR.Tests
             // The icons of Pass, *Pass, *Fail and Fail in the pass/fail image collection.
             byte[][] icons = new[] { 0, 2, 3, 1 }.Select(i => ImageHelper.ImageToByte(ImageHelper.ImageCollectionPassFail.Images[i])).ToArray();
             Assert.Equal(icons, Enumerable.Range(0, 4).Select(i => (byte[])next.GetRowCellValue(i, "ResultIcon")).ToArray());
+            Assert.Equal(string.Join(Environment.NewLine, "1 = 2 " + TS.WmapShort + " ", "2 = 1 " + TS.WmapShort + " ", "3 = " + TS.WmapOpen + " "),
+                ((ColumnView)Detail("TP-LT2-001", 2)).GetRowCellValue(0, "Faults"));
         }
     }
 }

@@ -74,7 +74,7 @@ namespace LANTATOR.Tests
             Assert.Equal(0x3BFu, t.TP.AutoTestVec);
             Assert.Equal(450, t.TP.LENGTH.getLength());
             Assert.Equal(0, t.TP.WIREMAP.testResult);
-            Assert.Equal(new[] { "t", "t", "t", "t", "t", "t", "t", "t", "t" }, t.TP.WIREMAP.DoPinDetails(t.Header));
+            Assert.Equal(Enumerable.Repeat("p ", 9), t.TP.WIREMAP.DoPinDetails(t.Header));
             // One NEXT pair combination is 1 dB under its limit: NEXT fails and so does the test.
             string[][] next = t.TP.NEXT.getSubTestDataStrings_NE();
             Assert.Equal(new[] { "7,8-3,6", "Fail" }, next[0].Take(2));

@@ -108,11 +108,12 @@ namespace LANTATOR
         }
 
         /// <summary>
-        /// One space-separated token list per pin (index 8 = shield), as TPWiremapHelper draws
-        /// them: "t" through, "o" open, "v" + pin reversed within its pair, "c" + pin crossed,
-        /// "s" + pin + "d0"/"r0" shorted at the near (DH) or far (RH) end, "i" split pair, "e" not
-        /// tested. Without raw, pins of pairs the header does not test are "e". cableName is not
-        /// needed by this layout.
+        /// One token list per pin (index 8 = shield), each token followed by a space, as
+        /// TPWiremapHelper draws them and words their faults: "p" good, "t" through but faulty,
+        /// "o" open, "v" + pin reversed within its pair, "c" + pin crossed, "s" + pin + "d0"/"r0"
+        /// + "l" shorted at the near (DH) or far (RH) end, "i" split pair, "e" not tested. The
+        /// record holds no distances, so those after "o" and "l" are empty. Without raw, pins of
+        /// pairs the header does not test are "e". cableName is not needed by this layout.
         /// </summary>
         public string[] DoPinDetails(TestHeader header, bool raw, string cableName)
         {
@@ -123,7 +124,7 @@ namespace LANTATOR
                 int pin = i + 1;
                 if (!tested[i])
                 {
-                    details[i] = "e";
+                    details[i] = "e ";
                     continue;
                 }
                 List<string> tokens = new List<string>();
@@ -136,44 +137,20 @@ namespace LANTATOR
                 for (int j = 0; j < MAX_WIRES; j++)
                 {
                     if (j == i) continue;
-                    if ((neShorts[i] & (1 << j)) != 0) tokens.Add("s" + (j + 1) + "d0");
-                    if ((feShorts[i] & (1 << j)) != 0) tokens.Add("s" + (j + 1) + "r0");
+                    if ((neShorts[i] & (1 << j)) != 0) tokens.Add("s" + (j + 1) + "d0l");
+                    if ((feShorts[i] & (1 << j)) != 0) tokens.Add("s" + (j + 1) + "r0l");
                 }
-                details[i] = string.Join(" ", tokens.ToArray());
+                details[i] = tokens.Count == 1 && far == pin ? "p " : string.Join(" ", tokens.ToArray()) + " ";
             }
             return details;
         }
 
         /// <summary>
-        /// "pin = fault" lines for the printed report, one per faulty pin.
+        /// "pin = fault" lines for the printed report, one per faulty pin, as the grid's.
         /// </summary>
         public List<string> FaultList(TestHeader header)
         {
-            string[] details = DoPinDetails(header);
-            List<string> faults = new List<string>();
-            for (int i = 0; i < details.Length; i++)
-            {
-                if (details[i] == "t" || details[i] == "e") continue;
-                string line = (i == MAX_WIRES - 1 ? "S" : (i + 1).ToString()) + " = ";
-                foreach (string token in details[i].Split(' '))
-                {
-                    switch (token[0])
-                    {
-                        case 'o': line += MainForm.TS.WmapOpen + " "; break;
-                        case 'v': line += MainForm.TS.WmapReverse + " "; break;
-                        case 'c': line += pinName(token[1]) + " " + MainForm.TS.WmapCross + " "; break;
-                        case 's': line += MainForm.TS.WmapShort + " " + pinName(token[1]) + " "; break;
-                        case 'i': line += MainForm.TS.sError + " "; break;
-                    }
-                }
-                faults.Add(line.TrimEnd());
-            }
-            return faults;
-        }
-
-        private static string pinName(char digit)
-        {
-            return digit == '9' ? "S" : digit.ToString();
+            return new TPWiremapHelper().FaultList(DoPinDetails(header, true, null), enhanced);
         }
 
         /// <summary>
