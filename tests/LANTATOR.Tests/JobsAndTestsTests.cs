@@ -386,6 +386,9 @@ namespace LANTATOR.Tests
             list.SelectedIndex = list.Items.Cast<string>().ToList().FindIndex(i => i.StartsWith("TP-LT2-001"));
             TabControl measurements = (TabControl)Member(main, "TestTabControl");
             Assert.Equal(new[] { TS.Summary, TS.Wiremap, TS.PairData, TS.ReturnLoss, TS.Attenuation, TS.NEXT }, measurements.TabPages.Cast<TabPage>().Select(t => t.Text));
+            // Its summary: the shortest pair's length in feet, the largest resistance in ohms.
+            DataGridView summary = (DataGridView)Member(main, "summaryDataGridView");
+            Assert.Equal(new[] { "147.6 ft.", "8.7 ohms" }, summary.Rows.Cast<DataGridViewRow>().Skip(1).Take(2).Select(r => r.Cells[2].Value));
         }
 
         [Fact]

@@ -349,7 +349,7 @@ namespace LANTATOR.Tests
                 Assert.Equal(1, view.DataRowCount);
                 Assert.Equal("TP-LT2-001", view.GetRowCellValue(0, "TestName"));
                 Assert.Equal(job.FolderID, view.GetRowCellValue(0, "ParentID"));
-                Assert.Equal(45.7, (double)view.GetRowCellValue(0, "LengthWorstValueMeters"), 6);
+                Assert.Equal(45.0, (double)view.GetRowCellValue(0, "LengthWorstValueMeters"), 6);
             }
         }
 

@@ -980,9 +980,9 @@ namespace LANTATOR
                 InsertRow(table, row);
                 if (table == "Length")
                 {
-                    double longest = Enumerable.Range(1, 4).Max(n => ToInt(row["Value" + n])) / 10.0;
-                    testRow["LengthWorstValueMeters"] = longest;
-                    testRow["LengthWorstValueFeet"] = longest * Utilities.FEET_PER_METER;
+                    double shortest = tp.LENGTH.getLength() / 10.0;
+                    testRow["LengthWorstValueMeters"] = shortest;
+                    testRow["LengthWorstValueFeet"] = shortest * Utilities.FEET_PER_METER;
                 }
             }
             if (!withGraphs)

@@ -159,12 +159,12 @@ namespace LANTATOR
     public partial class Summary
     {
         /// <summary>
-        /// PairData kinds: DC resistance and length are the PairData.TestType values of
-        /// RESIST_DATA and LENGTH_DATA. No class sets the coax length kind.
+        /// PairData kinds: DCMETER, the length in metres or feet with the shortest pair as its
+        /// worst case, is the PairData.TestType of LENGTH_DATA. No class sets the coax length kind.
         /// </summary>
         public enum TYPE
         {
-            DCMETER = Utilities.TEST_RESIST,
+            DCMETER = Utilities.TEST_LENGTH,
             LENGTH = Utilities.TEST_LENGTH,
             COAXLENGTH = -1
         }
