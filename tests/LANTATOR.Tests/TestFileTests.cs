@@ -74,7 +74,7 @@ namespace LANTATOR.Tests
             Assert.Equal(0x3BFu, t.TP.AutoTestVec);
             Assert.Equal(450, t.TP.LENGTH.getLength());
             Assert.Equal(0, t.TP.WIREMAP.testResult);
-            Assert.Equal(new[] { "t", "t", "t", "t", "t", "t", "t", "t", "t" }, t.TP.WIREMAP.DoPinDetails(t.Header));
+            Assert.Equal(Enumerable.Repeat("p ", 9), t.TP.WIREMAP.DoPinDetails(t.Header));
             // One NEXT pair combination is 1 dB under its limit: NEXT fails and so does the test.
             string[][] next = t.TP.NEXT.getSubTestDataStrings_NE();
             Assert.Equal(new[] { "7,8-3,6", "Fail" }, next[0].Take(2));
@@ -164,6 +164,7 @@ namespace LANTATOR.Tests
             Assert.Equal(0, pass.TestResult);
             Assert.Equal(45.7, pass.ST.S_WIREMAP.LengthSummary(), 1);
             Assert.Equal(new[] { "Up", "1000BaseT", "Full", "MDI" }, pass.ST.S_LINK.getDataStrings());
+            Assert.Equal("1000BaseT", project.GetDataTable(DataSourceHelper.S_SQLQueryLink.Replace("@TestIDs", pass.TestID.ToString())).Rows[0]["Rate"]);
             Assert.Equal("192.168.1.20", pass.ST.S_DHCP.IP_Address);
             Assert.Equal(4u, pass.ST.S_PING.Received);
             Assert.Equal(100000ul, pass.ST.S_CABLE.Received);
