@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Data.SqlServerCe;
 using System.Globalization;
 using System.IO;
@@ -10,6 +11,7 @@ using System.Windows.Forms;
 using DevExpress.LookAndFeel;
 using DevExpress.UserSkins;
 using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraPivotGrid;
 using DevExpress.XtraTreeList;
 using LANTATOR.Views;
 using Xunit;
@@ -177,14 +179,20 @@ namespace LANTATOR.Tests
         public void NewProjectThenOpenReachesJobTreeAndGrid()
         {
             Start();
-            // File ▸ New: the name and folder typed into NewProject, then OK.
+            // File ▸ New: the name and folder typed into NewProject, then OK. An empty name, one
+            // with invalid characters and one of 51 characters are each refused with their text.
+            string[] messages = null;
             WithModal(() => Click("newToolStripMenuItem"), f => f is NewProject, dialog =>
             {
                 TextBox[] boxes = dialog.Controls.OfType<TextBox>().ToArray();
-                boxes[0].Text = "NEWPRJ";
+                Button ok = dialog.Controls.OfType<Button>().Single(b => b.Text == Utilities.TS.OK);
                 boxes[1].Text = dir;
-                dialog.Controls.OfType<Button>().Single(b => b.Text == Utilities.TS.OK).PerformClick();
+                messages = new[] { "", "A/B", new string('N', 51) }.Select(name => MessageShownBy(() => { boxes[0].Text = name; ok.PerformClick(); })).ToArray();
+                boxes[0].Text = "NEWPRJ";
+                ok.PerformClick();
             });
+            TranslatedStrings TS = Utilities.TS;
+            Assert.Equal(new[] { TS.ERR_INVALID_PRJNAME, TS.InvalidCharacters, TS.PrjNameExceededFiftyCharacters }, messages);
             string path = Path.Combine(dir, "NEWPRJ.sdf");
             Assert.Equal(path, main.currentProject.FullDatabasePath);
             Assert.Equal("NEWPRJ", JobTree().Nodes[0].GetDisplayText(0));
@@ -231,7 +239,8 @@ namespace LANTATOR.Tests
             Assert.Equal(path, main.currentProject.FullDatabasePath);
         }
 
-        // Options ▸ Units: the TDR length in the test's detail under GridViewer, kept in storage.
+        // Options ▸ Units: the TDR length in the test's detail under GridViewer, the job summary's
+        // total length and the twisted pair's length in the old test view's summary, kept in storage.
         [Fact]
         public void UnitsSwitchChangesTheLengthShownByGridViewer()
         {
@@ -253,6 +262,19 @@ namespace LANTATOR.Tests
 
             Click("meterToolStripMenuItem");
             Assert.Equal("4.52 m", detail.GetRowCellValue(0, "TotalLength"));
+
+            // A twisted pair job: its length in the old test view's Summary tab and its total in
+            // the job summary follow the switch at once.
+            Assert.True(main.currentProject.CreateFolders("JOB2"));
+            Assert.True(main.currentProject.AddToFolder("JOB2", new FileInfo(Path.Combine("data", "LT1-RAW-001.LT1")), false));
+            main.OpenProject(path); // the tree shows JOB2
+            SelectJob("JOB2");
+            Func<object> totalLength = () => ((DataTable)Field<PivotGridControl>(Grid(), "grdSummary").DataSource).Rows[0]["TotalLength"];
+            Assert.Equal("30.4 m.", main.summaryDataGridView.Rows[1].Cells[2].Value);
+            Assert.Equal(30.1m, totalLength());
+            Click("feetToolStripMenuItem");
+            Assert.StartsWith("99.7 ", (string)main.summaryDataGridView.Rows[1].Cells[2].Value);
+            Assert.Equal(98.8m, totalLength());
         }
 
         // Options ▸ Language: the program ships only en.resources, so the test puts a French

@@ -198,15 +198,19 @@ namespace LANTATOR
         }
 
         /// <summary>
-        /// Reloads the job tree and the capacity after tests came into the project.
+        /// Reloads the job tree, the selected job's tests and the capacity after tests came into the project.
         /// </summary>
         private void RefreshProject()
         {
             if (currentProject == null)
                 return;
+            LRSFolder folder = currentFolder;
             currentProject.RefreshFolders();
             jobsExplorer.InitJobList();
             jobsExplorer.LocalizeJobList();
+            // Selecting the job again reloads its tests into both views.
+            if (folder != null)
+                jobsExplorer.SelectFolder(folder);
             UpdateCapacity();
         }
 
@@ -220,7 +224,7 @@ namespace LANTATOR
             capacityBoxes.Caption = currentProject.Name;
             capacityBoxes.Capacity = capacity.ToString("0") + " " + TS.MB;
             capacityBoxes.UsedSpace = used.ToString("0.0") + " " + TS.MB;
-            capacityBoxes.FreeSpace = (capacity - used).ToString("0.0") + " " + TS.MB;
+            capacityBoxes.FreeSpace = Math.Max(0, capacity - used).ToString("0.0") + " " + TS.MB;
             capacityBoxes.Message = currentProject.IsDBfull() ? TS.DBfull : TS.Normal;
         }
         #endregion
@@ -311,12 +315,8 @@ namespace LANTATOR
             while ((result = form.ShowDialog(this)) == DialogResult.Retry) ;
             if (result != DialogResult.OK)
                 return;
-            LRSFolder folder = currentFolder;
             currentProject.GlobalUpdate(test);
             RefreshProject();
-            // Selecting the job again reloads its tests into both views.
-            if (folder != null)
-                jobsExplorer.SelectFolder(folder);
         }
         #endregion
 
@@ -552,6 +552,8 @@ namespace LANTATOR
             storage["Feet"] = Utilities.bIsFeet;
             storage.Save();
             gridViewer.UpdateValues(0, currentProject, currentFolder != null ? currentFolder.FolderID : -1);
+            if (currentFolder != null)
+                gridViewer.PopulateSummaryGrid(currentProject.GetJobAllTestIDs(currentFolder.FolderID));
             RedrawTest();
         }
 
@@ -729,6 +731,9 @@ namespace LANTATOR
             if (tab == SummaryTab)
             {
                 List<IList> rows = new List<IList>();
+                // The length and resistance summaries are worked out again in the units now chosen.
+                tp.LENGTH.initSummaryData(tp.AutoTestVec);
+                tp.RESISTANCE.initSummaryData(tp.AutoTestVec);
                 if ((tp.AutoTestVec & (uint)testGroupType.WIREMAP) != 0) rows.Add(tp.WIREMAP.BriefReport());
                 if ((tp.AutoTestVec & (uint)testGroupType.LENGTH) != 0) rows.Add(tp.LENGTH.getBriefReport());
                 if ((tp.AutoTestVec & (uint)testGroupType.RESISTANCE) != 0) rows.Add(tp.RESISTANCE.getBriefReport());
