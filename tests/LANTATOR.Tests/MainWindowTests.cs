@@ -270,10 +270,10 @@ namespace LANTATOR.Tests
             main.OpenProject(path); // the tree shows JOB2
             SelectJob("JOB2");
             Func<object> totalLength = () => ((DataTable)Field<PivotGridControl>(Grid(), "grdSummary").DataSource).Rows[0]["TotalLength"];
-            Assert.Equal("30.4 m.", main.summaryDataGridView.Rows[1].Cells[2].Value);
+            Assert.Equal("30.1 m.", main.summaryDataGridView.Rows[1].Cells[2].Value);
             Assert.Equal(30.1m, totalLength());
             Click("feetToolStripMenuItem");
-            Assert.StartsWith("99.7 ", (string)main.summaryDataGridView.Rows[1].Cells[2].Value);
+            Assert.Equal("98.8 ft.", (string)main.summaryDataGridView.Rows[1].Cells[2].Value);
             Assert.Equal(98.8m, totalLength());
         }
 
