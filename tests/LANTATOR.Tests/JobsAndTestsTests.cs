@@ -454,12 +454,14 @@ namespace LANTATOR.Tests
             Assert.Equal(0, main.currentProject.GetDataTable("SELECT ID FROM Fiber").Rows.Count);
         }
 
-        // Dragging source's node over target's, as DragOver sees it: the effect, and the drop
-        // when it is allowed.
+        // Pressing source's node and dragging it over target's, as DragOver sees it: the effect,
+        // and the drop when it is allowed.
         private DragDropEffects Drag(string source, TreeListNode target)
         {
-            Node(source).Selected = true;
-            object payload = Call(Explorer, "CreateDragingObject", Node(source));
+            TreeNode pressed = (TreeNode)Member(Node(source), "view");
+            MouseEventArgs press = new MouseEventArgs(MouseButtons.Left, 1, pressed.Bounds.X + 3, pressed.Bounds.Y + pressed.Bounds.Height / 2, 0);
+            typeof(TreeView).GetMethod("OnMouseDown", Members).Invoke(pressed.TreeView, new object[] { press });
+            object payload = Call(Explorer, "CreateDragingObject", ((TreeListHitInfo)Member(Explorer, "_info")).Node);
             TreeNode shown = (TreeNode)Member(target, "view");
             Point point = shown.TreeView.PointToScreen(new Point(shown.Bounds.X + 3, shown.Bounds.Y + shown.Bounds.Height / 2));
             Cursor.Position = point;
@@ -488,7 +490,8 @@ namespace LANTATOR.Tests
             Assert.Equal(DragDropEffects.None, Drag("B", Node("GONE")));
             Assert.Equal(DragDropEffects.None, Drag("B", Node("P")));
             Assert.Equal("P[JOB1[B] JOB2[S[S2]]] " + TS.Wastebasket + "[GONE]", Shape(Tree.Nodes));
-            // A building goes under a site.
+            // A building goes under a site, though the site was the selected job.
+            Select("S2");
             Assert.Equal(DragDropEffects.Move, Drag("B", Node("S2")));
             Assert.Equal("P[JOB1 JOB2[S[S2[B]]]] " + TS.Wastebasket + "[GONE]", Shape(Tree.Nodes));
         }

@@ -178,7 +178,15 @@ namespace DevExpress.XtraTreeList
                     n.SetValue(0, e.Label);
                 }
             };
-            tree.MouseDown += (s, e) => OnMouseDown(e);
+            tree.MouseDown += (s, e) =>
+            {
+                // A press selects its node at once (the TreeView selects on release), so a drag
+                // that starts from it carries that node.
+                TreeListHitInfo hit = CalcHitInfo(e.Location);
+                if (e.Button == MouseButtons.Left && hit.Node != null && hit.HitInfoType != HitInfoType.Button)
+                    SetFocused(hit.Node, true);
+                OnMouseDown(e);
+            };
             tree.MouseMove += (s, e) => OnMouseMove(e);
             tree.MouseUp += (s, e) => { OnMouseUp(e); ShowNodeMenu(e); };
             tree.Click += (s, e) => OnClick(e);
