@@ -351,7 +351,7 @@ namespace DevExpress.XtraGrid.Views.Base
             return dataSource as IList;
         }
 
-        internal void SetDataSource(IList newList)
+        internal virtual void SetDataSource(IList newList)
         {
             if (list is IBindingList oldBinding)
                 oldBinding.ListChanged -= OnListChanged;
@@ -716,7 +716,7 @@ namespace DevExpress.XtraGrid.Views.Base
             grid.MultiSelect = MultiSelect;
             ApplyAppearance();
             if (HasExpandColumn)
-                grid.Columns.Add(new DataGridViewTextBoxColumn { Width = 22, ReadOnly = true, Resizable = DataGridViewTriState.False, SortMode = DataGridViewColumnSortMode.NotSortable });
+                grid.Columns.Add(new DataGridViewTextBoxColumn { Width = 22, AutoSizeMode = DataGridViewAutoSizeColumnMode.None, ReadOnly = true, Resizable = DataGridViewTriState.False, SortMode = DataGridViewColumnSortMode.NotSortable });
             List<GridColumn> shown = VisibleColumns;
             foreach (GridColumn c in shown)
             {
@@ -759,9 +759,11 @@ namespace DevExpress.XtraGrid.Views.Base
             return "";
         }
 
-        internal static bool IsImageColumn(GridColumn c)
+        // Picture columns, image check columns and, with no editor, columns of pictures as bytes.
+        internal bool IsImageColumn(GridColumn c)
         {
-            return c.ColumnEdit is RepositoryItemPictureEdit || (c.ColumnEdit is RepositoryItemCheckEdit check && check.Images != null);
+            Type type = c.ColumnEdit == null ? props?.Find(c.FieldName, true)?.PropertyType : null;
+            return c.ColumnEdit is RepositoryItemPictureEdit || (c.ColumnEdit is RepositoryItemCheckEdit check && check.Images != null) || type == typeof(byte[]) || typeof(Image).IsAssignableFrom(type);
         }
 
         // What a cell shows: a picture for picture and image check columns, else the display text.
@@ -797,7 +799,7 @@ namespace DevExpress.XtraGrid.Views.Base
             try
             {
                 if (focused >= 0 && grid.Columns.Count > 0)
-                    grid.CurrentCell = grid.Rows[focused].Cells[grid.Columns.Count - 1];
+                    grid.CurrentCell = grid.Rows[focused].Cells[0];
             }
             catch (InvalidOperationException)
             {

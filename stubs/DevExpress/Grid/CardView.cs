@@ -76,14 +76,13 @@ namespace DevExpress.XtraGrid.Views.Card
             foreach (GridColumn c in VisibleColumns)
             {
                 DataGridViewRow row = new DataGridViewRow();
-                row.CreateCells(grid);
                 row.HeaderCell.Value = c.Caption;
                 bool image = IsImageColumn(c);
                 for (int h = 0; h < rows.Count; h++)
                 {
-                    if (image)
-                        row.Cells[h] = new DataGridViewImageCell { ImageLayout = DataGridViewImageCellLayout.Zoom, Style = { NullValue = null } };
-                    row.Cells[h].Value = CellContent(h, c);
+                    DataGridViewCell cell = image ? new DataGridViewImageCell { ImageLayout = DataGridViewImageCellLayout.Zoom, Style = { NullValue = null } } : (DataGridViewCell)new DataGridViewTextBoxCell();
+                    cell.Value = CellContent(h, c);
+                    row.Cells.Add(cell);
                 }
                 if (image)
                     row.Height = 150;

@@ -371,6 +371,13 @@ namespace DevExpress.XtraGrid.Views.Grid
                 split.Panel2Collapsed = true;
         }
 
+        // New rows: the detail open on the rows before closes.
+        internal override void SetDataSource(IList newList)
+        {
+            CloseDetail();
+            base.SetDataSource(newList);
+        }
+
         // Opens detail relationIndex of the row (the only detail open in this view).
         void ExpandDetail(int rowHandle, int relationIndex)
         {
