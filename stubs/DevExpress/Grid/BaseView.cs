@@ -267,6 +267,8 @@ namespace DevExpress.XtraGrid.Views.Base
         internal Label captionLabel;
         internal bool syncing;
         bool bestFit;
+        GridColumn pressedHeader;
+        bool resizing;
 
         public ColumnView()
         {
@@ -668,6 +670,9 @@ namespace DevExpress.XtraGrid.Views.Base
             g.MouseMove += (s, e) => MouseMove?.Invoke(this, e);
             g.MouseLeave += (s, e) => MouseLeave?.Invoke(this, e);
             g.ColumnHeaderMouseClick += (s, e) => OnHeaderClick(e);
+            g.MouseDown += (s, e) => OnGridMouseDown(e);
+            g.MouseUp += (s, e) => OnGridMouseUp(e);
+            g.ColumnWidthChanged += (s, e) => OnGridColumnWidthChanged();
             g.CellFormatting += (s, e) => FormatCell(e);
             g.CellClick += (s, e) => OnCellClick(e);
             g.CellDoubleClick += (s, e) => OnCellDoubleClick(e);
@@ -725,6 +730,7 @@ namespace DevExpress.XtraGrid.Views.Base
                     col.DefaultCellStyle.NullValue = null;
                 col.HeaderText = c.OptionsColumn.ShowCaption ? c.Caption : "";
                 col.Width = Math.Max(c.Width, 5);
+                col.FillWeight = Math.Max(c.Width, 1);
                 col.Tag = c;
                 col.Resizable = c.OptionsColumn.FixedWidth || !c.OptionsColumn.AllowSize ? DataGridViewTriState.False : DataGridViewTriState.True;
                 col.SortMode = DataGridViewColumnSortMode.Programmatic;
@@ -836,10 +842,42 @@ namespace DevExpress.XtraGrid.Views.Base
             GridColumn c = ColumnAt(e.ColumnIndex);
             if (c == null)
                 return;
-            if (e.Button == MouseButtons.Left && AllowSort(c))
+            if (e.Button == MouseButtons.Left && AllowSort(c) && c == pressedHeader)
                 SortBy(c, c.sortOrder == ColumnSortOrder.Ascending ? ColumnSortOrder.Descending : ColumnSortOrder.Ascending, (Control.ModifierKeys & Keys.Shift) != 0);
             else if (e.Button == MouseButtons.Right && ColumnMenuEnabled)
                 ShowColumnMenu(c);
+        }
+
+        // A header pressed in its resize zone (where the grid shows the resize cursor) starts a
+        // resize, elsewhere a move.
+        void OnGridMouseDown(MouseEventArgs e)
+        {
+            DataGridView.HitTestInfo hit = grid.HitTest(e.X, e.Y);
+            resizing = grid.Cursor == Cursors.VSplit;
+            pressedHeader = e.Button == MouseButtons.Left && !resizing && hit.Type == DataGridViewHitTestType.ColumnHeader ? ColumnAt(hit.ColumnIndex) : null;
+        }
+
+        // A header released on another column's header takes that column's place.
+        void OnGridMouseUp(MouseEventArgs e)
+        {
+            DataGridView.HitTestInfo hit = grid.HitTest(e.X, e.Y);
+            GridColumn target = hit.Type == DataGridViewHitTestType.ColumnHeader ? ColumnAt(hit.ColumnIndex) : null;
+            if (pressedHeader == null || target == null || target == pressedHeader || !grid.AllowUserToOrderColumns)
+                return;
+            MoveColumn(pressedHeader, target.visibleIndex);
+            pressedHeader = null;
+        }
+
+        // The user's resize: the columns keep the widths shown (a filled grid shares its width
+        // out by them).
+        void OnGridColumnWidthChanged()
+        {
+            if (syncing || !resizing)
+                return;
+            resizing = false;
+            foreach (DataGridViewColumn col in grid.Columns)
+                if (col.Tag is GridColumn c)
+                    c.Width = col.Width;
         }
 
         // The column header menu: sorting, hiding and best fit, in the texts of GridLocalizer.Active.

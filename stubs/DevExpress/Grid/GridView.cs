@@ -506,14 +506,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             footer.Invalidate();
         }
 
-        internal override void FillGrid()
-        {
-            base.FillGrid();
-            foreach (DataGridViewColumn c in grid.Columns)
-                if (c.Tag is GridColumn column)
-                    c.FillWeight = Math.Max(column.Width, 1);
-        }
-
         internal override void OnCellClick(DataGridViewCellEventArgs e)
         {
             if (e.RowIndex >= 0 && ColumnAt(e.ColumnIndex) != null)
