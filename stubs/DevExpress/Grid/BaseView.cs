@@ -267,6 +267,8 @@ namespace DevExpress.XtraGrid.Views.Base
         internal Label captionLabel;
         internal bool syncing;
         bool bestFit;
+        GridColumn pressedHeader;
+        bool resizing;
 
         public ColumnView()
         {
@@ -351,7 +353,7 @@ namespace DevExpress.XtraGrid.Views.Base
             return dataSource as IList;
         }
 
-        internal void SetDataSource(IList newList)
+        internal virtual void SetDataSource(IList newList)
         {
             if (list is IBindingList oldBinding)
                 oldBinding.ListChanged -= OnListChanged;
@@ -668,6 +670,9 @@ namespace DevExpress.XtraGrid.Views.Base
             g.MouseMove += (s, e) => MouseMove?.Invoke(this, e);
             g.MouseLeave += (s, e) => MouseLeave?.Invoke(this, e);
             g.ColumnHeaderMouseClick += (s, e) => OnHeaderClick(e);
+            g.MouseDown += (s, e) => OnGridMouseDown(e);
+            g.MouseUp += (s, e) => OnGridMouseUp(e);
+            g.ColumnWidthChanged += (s, e) => OnGridColumnWidthChanged();
             g.CellFormatting += (s, e) => FormatCell(e);
             g.CellClick += (s, e) => OnCellClick(e);
             g.CellDoubleClick += (s, e) => OnCellDoubleClick(e);
@@ -716,7 +721,7 @@ namespace DevExpress.XtraGrid.Views.Base
             grid.MultiSelect = MultiSelect;
             ApplyAppearance();
             if (HasExpandColumn)
-                grid.Columns.Add(new DataGridViewTextBoxColumn { Width = 22, ReadOnly = true, Resizable = DataGridViewTriState.False, SortMode = DataGridViewColumnSortMode.NotSortable });
+                grid.Columns.Add(new DataGridViewTextBoxColumn { Width = 22, AutoSizeMode = DataGridViewAutoSizeColumnMode.None, ReadOnly = true, Resizable = DataGridViewTriState.False, SortMode = DataGridViewColumnSortMode.NotSortable });
             List<GridColumn> shown = VisibleColumns;
             foreach (GridColumn c in shown)
             {
@@ -725,6 +730,7 @@ namespace DevExpress.XtraGrid.Views.Base
                     col.DefaultCellStyle.NullValue = null;
                 col.HeaderText = c.OptionsColumn.ShowCaption ? c.Caption : "";
                 col.Width = Math.Max(c.Width, 5);
+                col.FillWeight = Math.Max(c.Width, 1);
                 col.Tag = c;
                 col.Resizable = c.OptionsColumn.FixedWidth || !c.OptionsColumn.AllowSize ? DataGridViewTriState.False : DataGridViewTriState.True;
                 col.SortMode = DataGridViewColumnSortMode.Programmatic;
@@ -759,9 +765,11 @@ namespace DevExpress.XtraGrid.Views.Base
             return "";
         }
 
-        internal static bool IsImageColumn(GridColumn c)
+        // Picture columns, image check columns and, with no editor, columns of pictures as bytes.
+        internal bool IsImageColumn(GridColumn c)
         {
-            return c.ColumnEdit is RepositoryItemPictureEdit || (c.ColumnEdit is RepositoryItemCheckEdit check && check.Images != null);
+            Type type = c.ColumnEdit == null ? props?.Find(c.FieldName, true)?.PropertyType : null;
+            return c.ColumnEdit is RepositoryItemPictureEdit || (c.ColumnEdit is RepositoryItemCheckEdit check && check.Images != null) || type == typeof(byte[]) || typeof(Image).IsAssignableFrom(type);
         }
 
         // What a cell shows: a picture for picture and image check columns, else the display text.
@@ -797,7 +805,7 @@ namespace DevExpress.XtraGrid.Views.Base
             try
             {
                 if (focused >= 0 && grid.Columns.Count > 0)
-                    grid.CurrentCell = grid.Rows[focused].Cells[grid.Columns.Count - 1];
+                    grid.CurrentCell = grid.Rows[focused].Cells[0];
             }
             catch (InvalidOperationException)
             {
@@ -834,10 +842,42 @@ namespace DevExpress.XtraGrid.Views.Base
             GridColumn c = ColumnAt(e.ColumnIndex);
             if (c == null)
                 return;
-            if (e.Button == MouseButtons.Left && AllowSort(c))
+            if (e.Button == MouseButtons.Left && AllowSort(c) && c == pressedHeader)
                 SortBy(c, c.sortOrder == ColumnSortOrder.Ascending ? ColumnSortOrder.Descending : ColumnSortOrder.Ascending, (Control.ModifierKeys & Keys.Shift) != 0);
             else if (e.Button == MouseButtons.Right && ColumnMenuEnabled)
                 ShowColumnMenu(c);
+        }
+
+        // A header pressed in its resize zone (where the grid shows the resize cursor) starts a
+        // resize, elsewhere a move.
+        void OnGridMouseDown(MouseEventArgs e)
+        {
+            DataGridView.HitTestInfo hit = grid.HitTest(e.X, e.Y);
+            resizing = grid.Cursor == Cursors.VSplit;
+            pressedHeader = e.Button == MouseButtons.Left && !resizing && hit.Type == DataGridViewHitTestType.ColumnHeader ? ColumnAt(hit.ColumnIndex) : null;
+        }
+
+        // A header released on another column's header takes that column's place.
+        void OnGridMouseUp(MouseEventArgs e)
+        {
+            DataGridView.HitTestInfo hit = grid.HitTest(e.X, e.Y);
+            GridColumn target = hit.Type == DataGridViewHitTestType.ColumnHeader ? ColumnAt(hit.ColumnIndex) : null;
+            if (pressedHeader == null || target == null || target == pressedHeader || !grid.AllowUserToOrderColumns)
+                return;
+            MoveColumn(pressedHeader, target.visibleIndex);
+            pressedHeader = null;
+        }
+
+        // The user's resize: the columns keep the widths shown (a filled grid shares its width
+        // out by them).
+        void OnGridColumnWidthChanged()
+        {
+            if (syncing || !resizing)
+                return;
+            resizing = false;
+            foreach (DataGridViewColumn col in grid.Columns)
+                if (col.Tag is GridColumn c)
+                    c.Width = col.Width;
         }
 
         // The column header menu: sorting, hiding and best fit, in the texts of GridLocalizer.Active.

@@ -371,6 +371,13 @@ namespace DevExpress.XtraGrid.Views.Grid
                 split.Panel2Collapsed = true;
         }
 
+        // New rows: the detail open on the rows before closes.
+        internal override void SetDataSource(IList newList)
+        {
+            CloseDetail();
+            base.SetDataSource(newList);
+        }
+
         // Opens detail relationIndex of the row (the only detail open in this view).
         void ExpandDetail(int rowHandle, int relationIndex)
         {
@@ -497,14 +504,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             grid.AllowUserToOrderColumns = OptionsCustomization.AllowColumnMoving;
             footer.Visible = OptionsView.ShowFooter;
             footer.Invalidate();
-        }
-
-        internal override void FillGrid()
-        {
-            base.FillGrid();
-            foreach (DataGridViewColumn c in grid.Columns)
-                if (c.Tag is GridColumn column)
-                    c.FillWeight = Math.Max(column.Width, 1);
         }
 
         internal override void OnCellClick(DataGridViewCellEventArgs e)
