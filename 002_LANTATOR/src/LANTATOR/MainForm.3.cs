@@ -731,9 +731,8 @@ namespace LANTATOR
             if (tab == SummaryTab)
             {
                 List<IList> rows = new List<IList>();
-                // The length and resistance summaries are worked out again in the units now chosen.
+                // The length summary is worked out again in the units now chosen.
                 tp.LENGTH.initSummaryData(tp.AutoTestVec);
-                tp.RESISTANCE.initSummaryData(tp.AutoTestVec);
                 if ((tp.AutoTestVec & (uint)testGroupType.WIREMAP) != 0) rows.Add(tp.WIREMAP.BriefReport());
                 if ((tp.AutoTestVec & (uint)testGroupType.LENGTH) != 0) rows.Add(tp.LENGTH.getBriefReport());
                 if ((tp.AutoTestVec & (uint)testGroupType.RESISTANCE) != 0) rows.Add(tp.RESISTANCE.getBriefReport());

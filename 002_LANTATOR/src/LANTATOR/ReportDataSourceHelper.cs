@@ -287,7 +287,7 @@ namespace LANTATOR
                 {
                     if (IncludeWiremap)
                         foreach (DataRow Row in DataSet.Tables["Tests"].Rows)
-                            DataSet.Tables["Wiremap"].Rows.Add(Row["ID"], null, DataSourceHelper.GetLantekWireMapImage(_project, Row, WiremapType));
+                            AddLantekWiremap(DataSet, Row, WiremapType);
                     return DataSet;
                 }
 
@@ -522,14 +522,7 @@ namespace LANTATOR
             {
                 if (WaitForm2.AllProcessessShouldBreak)return null;
                 if (IncludeWiremap)
-                {
-                    DataRow Wiremap = DataSet.Tables["Wiremap"].NewRow();
-                    // The wiremap row is keyed by Row["ID"], while the other lookups use TestID.
-                    // The two hold the same value because of "Test.ID As TestID".
-                    Wiremap["TestID"] = Row["ID"];
-                    Wiremap["Wiremap"] = DataSourceHelper.GetLantekWireMapImage(_project, Row, WiremapType);
-                    DataSet.Tables["Wiremap"].Rows.Add(Wiremap);
-                }
+                    AddLantekWiremap(DataSet, Row, WiremapType);
 
                 byte[][] ChartData = null;
                 int TestTypeID = 0;
@@ -703,6 +696,17 @@ namespace LANTATOR
             if (ShowProgressScreen)SplashScreenManager.CloseForm(false);
             if (WaitForm2.AllProcessessShouldBreak) return null;
             return DataSet;
+        }
+
+        // The test's Wiremap row, with or without charts.
+        static void AddLantekWiremap(DataSet DataSet, DataRow Row, Utilities.WiremapOptions WiremapType)
+        {
+            DataRow Wiremap = DataSet.Tables["Wiremap"].NewRow();
+            // The wiremap row is keyed by Row["ID"], while the other lookups use TestID.
+            // The two hold the same value because of "Test.ID As TestID".
+            Wiremap["TestID"] = Row["ID"];
+            Wiremap["Wiremap"] = DataSourceHelper.GetLantekWireMapImage(_project, Row, WiremapType);
+            DataSet.Tables["Wiremap"].Rows.Add(Wiremap);
         }
 
         /// <summary>
