@@ -187,7 +187,7 @@ namespace LANTATOR.Tests
                 TextBox[] boxes = dialog.Controls.OfType<TextBox>().ToArray();
                 Button ok = dialog.Controls.OfType<Button>().Single(b => b.Text == Utilities.TS.OK);
                 boxes[1].Text = dir;
-                messages = new[] { "", "A/B", new string('N', 51) }.Select(name => MessageShownBy(() => { boxes[0].Text = name; ok.PerformClick(); })).ToArray();
+                messages = new[] { "", "A\\B", new string('N', 51) }.Select(name => MessageShownBy(() => { boxes[0].Text = name; ok.PerformClick(); })).ToArray();
                 boxes[0].Text = "NEWPRJ";
                 ok.PerformClick();
             });
@@ -240,7 +240,8 @@ namespace LANTATOR.Tests
         }
 
         // Options ▸ Units: the TDR length in the test's detail under GridViewer, the job summary's
-        // total length and the twisted pair's length in the old test view's summary, kept in storage.
+        // total length and its caption, and the twisted pair's length and capacitance in the old test
+        // view's summary, kept in storage.
         [Fact]
         public void UnitsSwitchChangesTheLengthShownByGridViewer()
         {
@@ -275,6 +276,16 @@ namespace LANTATOR.Tests
             Click("feetToolStripMenuItem");
             Assert.Equal("98.8 ft.", (string)main.summaryDataGridView.Rows[1].Cells[2].Value);
             Assert.Equal(98.8m, totalLength());
+            Assert.Equal(Utilities.TS.TotalLength + " (" + Utilities.TS.feet + ") ", Field<PivotGridControl>(Grid(), "grdSummary").Fields["TotalLength"].Caption);
+
+            // A test read in feet: its capacitance follows the switch to metres.
+            Assert.True(main.currentProject.CreateFolders("JOB3"));
+            Assert.True(main.currentProject.AddToFolder("JOB3", new FileInfo(Path.Combine("data", "TP-LT2-001.LT2")), false));
+            main.OpenProject(path);
+            SelectJob("JOB3");
+            Assert.Equal("14.7 pF/ft.", main.summaryDataGridView.Rows[3].Cells[2].Value);
+            Click("meterToolStripMenuItem");
+            Assert.Equal("48.2 pF/m.", main.summaryDataGridView.Rows[3].Cells[2].Value);
         }
 
         // Options ▸ Language: the program ships only en.resources, so the test puts a French

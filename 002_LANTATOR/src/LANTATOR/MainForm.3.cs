@@ -250,6 +250,7 @@ namespace LANTATOR
             }
             gridViewer.RenewTestList(job, JobType);
             gridViewer.PopulateSummaryGrid(testIDs);
+            gridViewer.LocalizeSummaryGrid(TS);
             gridViewer.SplitContainer.PanelVisibility = DevExpress.XtraEditors.SplitPanelVisibility.Both;
         }
 
@@ -553,7 +554,10 @@ namespace LANTATOR
             storage.Save();
             gridViewer.UpdateValues(0, currentProject, currentFolder != null ? currentFolder.FolderID : -1);
             if (currentFolder != null)
+            {
                 gridViewer.PopulateSummaryGrid(currentProject.GetJobAllTestIDs(currentFolder.FolderID));
+                gridViewer.LocalizeSummaryGrid(TS);
+            }
             RedrawTest();
         }
 
@@ -731,8 +735,9 @@ namespace LANTATOR
             if (tab == SummaryTab)
             {
                 List<IList> rows = new List<IList>();
-                // The length summary is worked out again in the units now chosen.
+                // The length and capacitance summaries are worked out again in the units now chosen.
                 tp.LENGTH.initSummaryData(tp.AutoTestVec);
+                tp.CAPACITANCE.initSummaryData(tp.AutoTestVec);
                 if ((tp.AutoTestVec & (uint)testGroupType.WIREMAP) != 0) rows.Add(tp.WIREMAP.BriefReport());
                 if ((tp.AutoTestVec & (uint)testGroupType.LENGTH) != 0) rows.Add(tp.LENGTH.getBriefReport());
                 if ((tp.AutoTestVec & (uint)testGroupType.RESISTANCE) != 0) rows.Add(tp.RESISTANCE.getBriefReport());
