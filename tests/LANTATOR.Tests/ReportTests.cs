@@ -430,5 +430,28 @@ namespace LANTATOR.Tests
             Assert.True(ReportLauncher.Export(next, file, PDFType.PDFOnly, main));
             Assert.True(File.Exists(file));
         }
+
+        [Fact]
+        public void DetailedPdfPutsEachChartBesideItsTableAboveTheFooter()
+        {
+            // JOB2's second test reaches a sub-test near the foot of a page: its chart, a tall picture
+            // beside the sub-report of its table, goes to the next page with that table.
+            SelectTestsOf("JOB2");
+            string testIDs = Grid().GetFilterString();
+            XtraReport report = ReportLauncher.Create(Tests(testIDs), testIDs, "", new Report.PrintOptions { type = Report.Type.Detailed }, false, PDFType.PDFOnly, main);
+            report.CreateDocument();
+            float footerTop = report.PageHeight - report.Margins.Bottom - report.Bands.OfType<PageFooterBand>().Single().HeightF;
+            var bricks = Field<IList>(Field<object>(report, "document"), "Pages").Cast<object>().SelectMany((page, index) => Field<IList>(page, "Bricks").Cast<object>()
+                .Select(b => new { index, image = b.GetType().Name == "ImageBrick", rect = Field<RectangleF>(b, "Rect") })).ToList();
+            var charts = bricks.Where(b => b.image && b.rect.Height == 148).ToList();
+
+            Assert.NotEmpty(charts);
+            foreach (var chart in charts)
+            {
+                Assert.True(chart.rect.Bottom <= footerTop);
+                // The table's first row, with its pass/fail mark, stands beside the chart on its page.
+                Assert.Contains(bricks, b => b.index == chart.index && b.image && b.rect.Right <= chart.rect.Left && b.rect.Top > chart.rect.Top && b.rect.Top < chart.rect.Bottom);
+            }
+        }
     }
 }

@@ -159,7 +159,7 @@ namespace DevExpress.XtraReports.UI
                 pendingBreak = false;
                 BreakIfContent();
             }
-            if (y + segment.Height > contentBottom)
+            if (y + Math.Max(segment.Height, segment.Bricks.Select(b => b.Rect.Bottom).DefaultIfEmpty(0).Max()) > contentBottom)
                 BreakIfContent();
             if (Stopped)
                 return;
