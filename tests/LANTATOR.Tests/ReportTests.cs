@@ -273,6 +273,22 @@ namespace LANTATOR.Tests
         }
 
         [Fact]
+        public void PrintPreviewDrawsTheTwistedPairGraphsUnlessNoGraphs()
+        {
+            SelectTestsOf("JOB2");
+            foreach (string reportType in new[] { "radioDetailed", "radioBrief" })
+                foreach (bool noGraphs in new[] { true, false })
+                {
+                    List<Bitmap> pages = new List<Bitmap>();
+                    WithDialogs(() => Field<ToolStripItem>(main, "printPreviewToolStripMenuItem").PerformClick(),
+                        Preferences(reportType, p => Field<CheckBox>(p, "checkBoxNoGraphs").Checked = noGraphs), PreviewPages(pages));
+
+                    // The fourth pair's line is cyan, a colour that no text of the report has.
+                    Assert.Equal(noGraphs, pages.Sum(page => Pixels(page, c => c.R < 80 && c.G > 200 && c.B > 200)) < 50);
+                }
+        }
+
+        [Fact]
         public void HeaderFooterAndLogoAreSavedAndShownByTheReports()
         {
             SelectTestsOf("JOB1");

@@ -1220,6 +1220,22 @@ namespace LANTATOR
             {
                 public BriefGraphs(ref TEST_DATA data, ref ReportState R)
                 {
+                    if (!R.options.graphs)
+                        return;
+                    TwistedPair tp = data.TP;
+                    SubTest[] subtests = { tp.ATTENUATION, tp.RETURNLOSS, tp.NEXT, tp.ACRN, tp.ACRF, tp.PSNEXT, tp.PSACRN, tp.PSACRF };
+                    // Graphs are 175 x 125, so BriefGraph's RH label (x + 266) is over the second one in
+                    // a 135 high row. The mask keeps only the subtests with graphs, so the last one wraps.
+                    R.subtests_printed = 0;
+                    foreach (SubTest st in subtests)
+                        if (st.Graphs && (tp.AutoTestVec & st.TestType) != 0)
+                            R.subtests_printed |= st.TestType;
+                    R.xPos = R.l.leftMargin;
+                    for (int i = 0; i < subtests.Length; i++)
+                        if ((R.subtests_printed & subtests[i].TestType) != 0)
+                        {
+                            BriefGraph graph = new BriefGraph(ref subtests[i], ref tp, ref R, 125, 175);
+                        }
                 }
             }
             #endregion class BriefGraphTitle
@@ -2544,16 +2560,45 @@ namespace LANTATOR
                     {
                         Font fnt = new Font(reportFont, 6, FontStyle.Bold);
                         Font smallfnt = new Font(reportFont, 6, FontStyle.Bold);
-                        short[][] data = new short[subtest.MaxPairs][];
+                        float[][] data = new float[subtest.MaxPairs][];
                         for (int i = 0; i < subtest.MaxPairs; i++)
-                            data[i] = new short[tp.StopFreqIndex];
+                            data[i] = new float[tp.StopFreqIndex];
                         if (subtest.GraphData == null)
                             return;
                         if (NE)
-                            data = subtest.getgraphData_NE();
+                            data = subtest.getfgraphData_NE();
                         else
-                            data = subtest.getgraphData_FE();
+                            data = subtest.getfgraphData_FE();
+                        DrawGraph(data, subtest.getLimitData(), tp, log10, e, smallfnt, x, y, h, w);
                     }
+            }
+            /// <summary>
+            /// Draws one line per pair and then the limit line (black, when there is one) in the
+            /// box x, y, w, h, against tp.GraphDataFreq from StartFreqIndex to StopFreqIndex, on a
+            /// log10 axis when log10 is set. The end values of both axes are written in smallfnt.
+            /// </summary>
+            private void DrawGraph(float[][] data, float[] limit, TwistedPair tp, bool log10,
+                    System.Drawing.Printing.PrintPageEventArgs e, Font smallfnt, int x, int y, int h, int w)
+            {
+                float[] freq = tp.GraphDataFreq;
+                int first = tp.StartFreqIndex, last = tp.StopFreqIndex - 1;
+                float lh = smallfnt.GetHeight(e.Graphics);
+                RectangleF plot = new RectangleF(x + 22, y + 2 * lh, w - 24, h - 3 * lh);
+                List<float[]> lines = new List<float[]>(data);
+                if (limit != null)
+                    lines.Add(limit);
+                float min = lines.Min(l => l.Skip(first).Min()), max = lines.Max(l => l.Skip(first).Max());
+                Func<float, double> scale = f => log10 ? Math.Log10(f) : f;
+                e.Graphics.DrawRectangle(BlackPen, plot.X, plot.Y, plot.Width, plot.Height);
+                for (int n = 0; n < lines.Count; n++)
+                    e.Graphics.DrawLines(n < data.Length ? new Pen(Utilities.seriesColor[n % Utilities.seriesColor.Length]) : new Pen(Color.Black, 2),
+                        Enumerable.Range(first, last - first + 1).Select(i => new PointF(
+                            plot.Left + (float)((scale(freq[i]) - scale(freq[first])) / (scale(freq[last]) - scale(freq[first]))) * plot.Width,
+                            plot.Bottom - (lines[n][i] - min) / Math.Max(max - min, 1) * plot.Height)).ToArray());
+                e.Graphics.DrawString(max.ToString("0.0"), smallfnt, Black, x, plot.Top - lh / 2);
+                e.Graphics.DrawString(min.ToString("0.0"), smallfnt, Black, x, plot.Bottom - lh / 2);
+                e.Graphics.DrawString(freq[first].ToString(), smallfnt, Black, plot.Left, plot.Bottom);
+                e.Graphics.DrawString(freq[last].ToString(), smallfnt, Black, plot.Right, plot.Bottom, new StringFormat { Alignment = StringAlignment.Far });
             }
             private void ACRNGraph(TwistedPair tp, bool NE, bool log10,
                     System.Drawing.Printing.PrintPageEventArgs e, TranslatedStrings TS,
@@ -2580,11 +2625,16 @@ namespace LANTATOR
                 }
                 float[] next_limit = new float[tp.StopFreqIndex];
                 next_limit = tp.NEXT.getLimitData();
+                DrawGraph(acrndata.Concat(nextdata).ToArray(), next_limit, tp, log10, e, smallfnt, x, y, h, w);
             }
             private void PSACRNGraph(TwistedPair tp, bool NE, bool log10,
                 System.Drawing.Printing.PrintPageEventArgs e,TranslatedStrings TS,
                     int x, int y, int h, int w)
             {
+                Font smallfnt = new Font(reportFont, 6, FontStyle.Bold);
+                float[][] psacrndata = NE ? tp.PSACRN.getfgraphData_NE() : tp.PSACRN.getfgraphData_FE();
+                float[][] psnextdata = NE ? tp.PSNEXT.getfgraphData_NE() : tp.PSNEXT.getfgraphData_FE();
+                DrawGraph(psacrndata.Concat(psnextdata).ToArray(), tp.PSNEXT.getLimitData(), tp, log10, e, smallfnt, x, y, h, w);
             }
         }
         #endregion class Graphs
