@@ -185,11 +185,16 @@ namespace LANTATOR.Tests
             return count;
         }
 
-        // The texts the stand-in's report document drew, page by page.
-        private static string[] PageTexts(XtraReport report)
+        // What the stand-in's report document drew, page by page.
+        private static IEnumerable<object>[] PageBricks(XtraReport report)
         {
             object document = Field<object>(report, "document");
-            return Field<IList>(document, "Pages").Cast<object>().Select(page => string.Join("|", Field<IList>(page, "Bricks").Cast<object>()
+            return Field<IList>(document, "Pages").Cast<object>().Select(page => Field<IList>(page, "Bricks").Cast<object>()).ToArray();
+        }
+
+        private static string[] PageTexts(XtraReport report)
+        {
+            return PageBricks(report).Select(bricks => string.Join("|", bricks
                 .Where(b => b.GetType().Name == "TextBrick").Select(b => Field<string>(b, "Text")))).ToArray();
         }
 
@@ -457,7 +462,7 @@ namespace LANTATOR.Tests
             XtraReport report = ReportLauncher.Create(Tests(testIDs), testIDs, "", new Report.PrintOptions { type = Report.Type.Detailed }, false, PDFType.PDFOnly, main);
             report.CreateDocument();
             float footerTop = report.PageHeight - report.Margins.Bottom - report.Bands.OfType<PageFooterBand>().Single().HeightF;
-            var bricks = Field<IList>(Field<object>(report, "document"), "Pages").Cast<object>().SelectMany((page, index) => Field<IList>(page, "Bricks").Cast<object>()
+            var bricks = PageBricks(report).SelectMany((page, index) => page
                 .Select(b => new { index, image = b.GetType().Name == "ImageBrick", rect = Field<RectangleF>(b, "Rect") })).ToList();
             var charts = bricks.Where(b => b.image && b.rect.Height == 148).ToList();
 
