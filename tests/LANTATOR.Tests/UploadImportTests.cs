@@ -173,8 +173,13 @@ namespace LANTATOR.Tests
             }
             else
             {
-                Field<Control>(dialog, "fileNameComboBox").Text = path;
-                Field<Button>(dialog, "openSaveButton").PerformClick();
+                // The file's folder first, as the dialog may open in one that is not there
+                // (Mono's remembered folder, or Desktop), which Open refuses with a message box.
+                foreach (string name in new[] { Path.GetDirectoryName(path), path })
+                {
+                    Field<Control>(dialog, "fileNameComboBox").Text = name;
+                    Field<Button>(dialog, "openSaveButton").PerformClick();
+                }
             }
         }
 
