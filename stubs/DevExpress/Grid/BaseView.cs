@@ -723,9 +723,11 @@ namespace DevExpress.XtraGrid.Views.Base
             if (HasExpandColumn)
                 grid.Columns.Add(new DataGridViewTextBoxColumn { Width = 22, AutoSizeMode = DataGridViewAutoSizeColumnMode.None, ReadOnly = true, Resizable = DataGridViewTriState.False, SortMode = DataGridViewColumnSortMode.NotSortable });
             List<GridColumn> shown = VisibleColumns;
-            foreach (GridColumn c in shown)
+            bool[] image = shown.Select(IsImageColumn).ToArray();
+            for (int i = 0; i < shown.Count; i++)
             {
-                DataGridViewColumn col = IsImageColumn(c) ? new DataGridViewImageColumn { ImageLayout = DataGridViewImageCellLayout.Zoom } : (DataGridViewColumn)new DataGridViewTextBoxColumn();
+                GridColumn c = shown[i];
+                DataGridViewColumn col = image[i] ? new DataGridViewImageColumn { ImageLayout = DataGridViewImageCellLayout.Zoom } : (DataGridViewColumn)new DataGridViewTextBoxColumn();
                 if (col is DataGridViewImageColumn)
                     col.DefaultCellStyle.NullValue = null;
                 col.HeaderText = c.OptionsColumn.ShowCaption ? c.Caption : "";
@@ -752,8 +754,8 @@ namespace DevExpress.XtraGrid.Views.Base
                 List<object> cells = new List<object>();
                 if (HasExpandColumn)
                     cells.Add(ExpandGlyph(h));
-                foreach (GridColumn c in shown)
-                    cells.Add(CellContent(h, c));
+                for (int i = 0; i < shown.Count; i++)
+                    cells.Add(CellContent(h, shown[i], image[i]));
                 grid.Rows.Add(cells.ToArray());
             }
             if (bestFit)
@@ -772,10 +774,10 @@ namespace DevExpress.XtraGrid.Views.Base
             return c.ColumnEdit is RepositoryItemPictureEdit || (c.ColumnEdit is RepositoryItemCheckEdit check && check.Images != null) || type == typeof(byte[]) || typeof(Image).IsAssignableFrom(type);
         }
 
-        // What a cell shows: a picture for picture and image check columns, else the display text.
-        internal object CellContent(int rowHandle, GridColumn c)
+        // What a cell shows: a picture for an image column (IsImageColumn), else the display text.
+        internal object CellContent(int rowHandle, GridColumn c, bool image)
         {
-            if (!IsImageColumn(c))
+            if (!image)
                 return GetRowCellDisplayText(rowHandle, c);
             object value = GetRowCellValue(rowHandle, c.FieldName);
             if (c.ColumnEdit is RepositoryItemCheckEdit check)

@@ -81,7 +81,7 @@ namespace DevExpress.XtraGrid.Views.Card
                 for (int h = 0; h < rows.Count; h++)
                 {
                     DataGridViewCell cell = image ? new DataGridViewImageCell { ImageLayout = DataGridViewImageCellLayout.Zoom, Style = { NullValue = null } } : (DataGridViewCell)new DataGridViewTextBoxCell();
-                    cell.Value = CellContent(h, c);
+                    cell.Value = CellContent(h, c, image);
                     row.Cells.Add(cell);
                 }
                 if (image)
