@@ -65,7 +65,7 @@ namespace LANTATOR.Tests
         }
 
         // JOB1 holds a twisted pair test that fails NEXT and a fiber test that passes, JOB2 two
-        // copies of that twisted pair test; STJOB the two
+        // copies of that twisted pair test, JOB3 that test and then a TDR test; STJOB the two
         // SignalTEK tests of the report file, saved as File ▸ Import SignalTEK saves them.
         private string MakeProject()
         {
@@ -77,6 +77,9 @@ namespace LANTATOR.Tests
             Assert.True(project.CreateFolders("JOB2"));
             Assert.True(project.AddToFolder("JOB2", new FileInfo(Path.Combine("data", "TP-LT2-001.LT2")), false));
             Assert.True(project.AddToFolder("JOB2", new FileInfo(Path.Combine("data", "TP-LT2-001.LT2")), false));
+            Assert.True(project.CreateFolders("JOB3"));
+            Assert.True(project.AddToFolder("JOB3", new FileInfo(Path.Combine("data", "TP-LT2-001.LT2")), false));
+            Assert.True(project.AddToFolder("JOB3", new FileInfo(Path.Combine("data", "TDR-001.LT2")), false));
             XPathNavigator nav = SignalTEKFileReader.GetXMLNavigator(SignalTEKFileReader.GetXMLDocument(Path.Combine("data", "SIGNALTEK-REPORT.xml")));
             S_Address address = SignalTEKFileReader.GetSignalTEKAddress(nav);
             LRSFolder job = new LRSFolder("STJOB");
@@ -291,6 +294,18 @@ namespace LANTATOR.Tests
                     // The fourth pair's line is cyan, a colour that no text of the report has.
                     Assert.Equal(noGraphs, pages.Sum(page => Pixels(page, c => c.R < 80 && c.G > 200 && c.B > 200)) < 50);
                 }
+
+            // A TDR test last in the job is printed, and no empty page follows it.
+            SelectTestsOf("JOB3");
+            List<Bitmap> tdrPages = new List<Bitmap>();
+            WithDialogs(() => Field<ToolStripItem>(main, "printPreviewToolStripMenuItem").PerformClick(),
+                Preferences("radioDetailed"), PreviewPages(tdrPages));
+            // The twisted pair test fills two pages, and the TDR test's green result stands under
+            // the last box of the second one.
+            Assert.Equal(2, tdrPages.Count);
+            Bitmap last = tdrPages[1];
+            int boxBottom = Enumerable.Range(0, last.Height).Last(y => Enumerable.Range(0, last.Width).Count(x => last.GetPixel(x, y).GetBrightness() < 0.3) > last.Width / 2);
+            Assert.True(Pixels(last.Clone(new Rectangle(0, boxBottom + 1, last.Width, last.Height - boxBottom - 1), last.PixelFormat), c => c.G > 100 && c.R < 80 && c.B < 80) > 20);
         }
 
         [Fact]

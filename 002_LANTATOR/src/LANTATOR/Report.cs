@@ -1430,11 +1430,12 @@ namespace LANTATOR
                 }
             }
             /// <summary>
-            /// Wiremap section: result title, diagram 180 right of xPos, fault list, then a fixed
-            /// height of 140 with a box around it.
+            /// Wiremap section: result title, diagram 180 right of the left margin, fault list, then
+            /// a fixed height of 140 with a box around it.
             /// </summary>
             private void Wiremap(TEST_DATA data, ref ReportState R)
             {
+                R.xPos = R.l.leftMargin;
                 R.yPos += printFont.GetHeight(R.g);
                 float top = R.yPos - 5;
                 R.g.DrawString(R.TS.Wiremap + ": " + ((data.TP.WIREMAP.testResult == 0) ? R.TS.sPass : R.TS.sFail),
@@ -3840,12 +3841,61 @@ namespace LANTATOR
                 IncrementTest(ref continuePrinting);
             }
         }
+        /// <summary>
+        /// As PrintFiber, with no layout of its own: single line prints the table line, Brief and
+        /// Detailed the page header block, the result and the test details.
+        /// </summary>
         private void PrintTDR(ref TEST_DATA data, ref bool continuePrinting)
         {
-            // The printed report has no TDR layout: the test is passed over, or the page loop
-            // would stay on it.
-            IncrementTest(ref continuePrinting);
-            R.increment = true;
+            try
+            {
+                R.increment = false;
+                int faudge = (R.options.type == Type.SingleLine) ? 10 : 250;
+                if (startNewPage(data) || ((R.l.bottomMargin - (int)R.yPos) < faudge))
+                {
+                    R.previousCable = CableType.TDR;
+                    R.previousTester = TesterT.LanTEK;
+                    continuePrinting = false;
+                    Report.HeaderFooter hf = new Report.HeaderFooter(MF, R, Report.HeaderType.Footer);
+                    return;
+                }
+                if (R.options.type == Type.SingleLine)
+                {
+                    SingleLineTest SLT = new SingleLineTest(MF, ref data, ref R, summarydata, ref continuePrinting);
+                }
+                else
+                {
+                    if (R.NewPage)
+                    {
+                        R.NewPage = false;
+                        Report.HeaderFooter header = new Report.HeaderFooter(MF, R, Report.HeaderType.Header);
+                        Title title = new Title(R);
+                        Header testHeader = new Header(MF.currentFolder.FolderName, data, ref R);
+                        if (R.options.summary && R.page == 1)
+                        {
+                            Summary s = new Summary(summarydata, R);
+                        }
+                    }
+                    else
+                        R.yPos += printFont.GetHeight(R.g);
+                    OverallResult ovr = new OverallResult(ref data, ref R, Report.getBrush(R.options.colors, data.TestResult == 0));
+                    TestDetails td = new TestDetails(ref data, ref R);
+                }
+                R.increment = true;
+                IncrementTest(ref continuePrinting);
+                if (!continuePrinting)
+                {
+                    Report.HeaderFooter hf = new Report.HeaderFooter(MF, R, Report.HeaderType.Footer);
+                }
+                R.previousCable = CableType.TDR;
+                R.previousTester = TesterT.LanTEK;
+            }
+            catch (Exception e)
+            {
+                MessageBox.Show(e.Message);
+                continuePrinting = false;
+                IncrementTest(ref continuePrinting);
+            }
         }
         /// <summary>
         /// Records the cable kind from TestType, with unknown values counting as twisted pair,
@@ -4044,7 +4094,12 @@ namespace LANTATOR
                             lastSuccesssfullyPrinted = R.currentTest;
                     }
                     if (data.Tdr != null)
+                    {
                         PrintTDR(ref data, ref testPrinting);
+                        // A TDR test may follow a detailed twisted-pair test on its page, so it
+                        // counts as printed even when it ends the list.
+                        lastSuccesssfullyPrinted = R.currentTest;
+                    }
                     if (data.TP != null)
                     {
                         isTP = true;

@@ -296,6 +296,8 @@ namespace LANTATOR
             details.Add(ts.Company + ": " + CompanyName);
             details.Add(ts.Contractor + ": " + ContractorName);
             details.Add(ts.Operator + ": " + OperatorName);
+            if (Tdr != null)
+                details.Add(ts.Length + ": " + getTestResults(MF)[1]);
             return details;
         }
 
