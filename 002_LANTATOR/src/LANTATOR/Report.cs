@@ -3795,35 +3795,44 @@ namespace LANTATOR
             }
         }
         /// <summary>
-        /// Needs at least 10 (single line) or 250 (brief, detailed) of space left; otherwise the
-        /// page ends and the same test starts the next one.
+        /// Needs at least 10 (single line) or 250 (brief, detailed) of space left; otherwise, or
+        /// on a forced break, the page ends with its footer and the same test starts the next one.
+        /// </summary>
+        private bool PageEnds(TEST_DATA data, CableType cable, ref bool continuePrinting)
+        {
+            int faudge = 0;
+            switch (R.options.type)
+            {
+                case Type.SingleLine:
+                    faudge = 10;
+                    break;
+                case Type.Brief:
+                    faudge = 250;
+                    break;
+                case Type.Detailed:
+                    faudge = 250;
+                    break;
+            }
+            if (startNewPage(data) || ((R.l.bottomMargin - (int)R.yPos) < faudge))
+            {
+                R.previousCable = cable;
+                R.previousTester = TesterT.LanTEK;
+                continuePrinting = false;
+                Report.HeaderFooter hf = new Report.HeaderFooter(MF, R, Report.HeaderType.Footer);
+                return true;
+            }
+            return false;
+        }
+        /// <summary>
+        /// PageEnds may end the page first; the test then starts the next one.
         /// </summary>
         private void PrintFiber(ref TEST_DATA data, ref bool continuePrinting)
         {
             try
             {
-                int faudge = 0;
                 R.increment = false;
-                switch (R.options.type)
-                {
-                    case Type.SingleLine:
-                        faudge = 10;
-                        break;
-                    case Type.Brief:
-                        faudge = 250;
-                        break;
-                    case Type.Detailed:
-                        faudge = 250;
-                        break;
-                }
-                if (startNewPage(data) || ((R.l.bottomMargin - (int)R.yPos) < faudge))
-                {
-                    R.previousCable = CableType.Fiber;
-                    R.previousTester = TesterT.LanTEK;
-                    continuePrinting = false;
-                    Report.HeaderFooter hf = new Report.HeaderFooter(MF, R, Report.HeaderType.Footer);
+                if (PageEnds(data, CableType.Fiber, ref continuePrinting))
                     return;
-                }
                 Report.FiberTest fiber = new Report.FiberTest(MF, ref data, ref R, summarydata, ref continuePrinting);
                 if (R.increment)
                     IncrementTest(ref continuePrinting);
@@ -3842,23 +3851,16 @@ namespace LANTATOR
             }
         }
         /// <summary>
-        /// As PrintFiber, with no layout of its own: single line prints the table line, Brief and
-        /// Detailed the page header block, the result and the test details.
+        /// As PrintFiber, with no layout of its own: after PageEnds, single line prints the table
+        /// line, Brief and Detailed the page header block, the result and the test details.
         /// </summary>
         private void PrintTDR(ref TEST_DATA data, ref bool continuePrinting)
         {
             try
             {
                 R.increment = false;
-                int faudge = (R.options.type == Type.SingleLine) ? 10 : 250;
-                if (startNewPage(data) || ((R.l.bottomMargin - (int)R.yPos) < faudge))
-                {
-                    R.previousCable = CableType.TDR;
-                    R.previousTester = TesterT.LanTEK;
-                    continuePrinting = false;
-                    Report.HeaderFooter hf = new Report.HeaderFooter(MF, R, Report.HeaderType.Footer);
+                if (PageEnds(data, CableType.TDR, ref continuePrinting))
                     return;
-                }
                 if (R.options.type == Type.SingleLine)
                 {
                     SingleLineTest SLT = new SingleLineTest(MF, ref data, ref R, summarydata, ref continuePrinting);
