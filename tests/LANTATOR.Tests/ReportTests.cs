@@ -278,6 +278,17 @@ namespace LANTATOR.Tests
             Assert.Single(pages);
             Assert.True(Pixels(pages[0], c => c.R > 200 && c.G < 80 && c.B < 80) > 20);
             Assert.True(Pixels(pages[0], c => c.G > 100 && c.R < 80 && c.B < 80) > 20);
+
+            // Selected prints the test whose grid row is selected, the passing fiber test alone.
+            DevExpress.XtraGrid.Views.Grid.GridView view = Grid().TestDetailGridMasterView;
+            DataGridView grid = Field<DataGridView>(view, "grid");
+            foreach (DataGridViewRow row in grid.Rows)
+                row.Selected = (string)view.GetRowCellValue(row.Index, "TestName") == "FIBER-001";
+            pages.Clear();
+            WithDialogs(() => Field<ToolStripItem>(main, "printPreviewToolStripMenuItem").PerformClick(),
+                Preferences("radioSingleLine", p => Field<RadioButton>(p, "radioSelected").Checked = true), PreviewPages(pages));
+            Assert.Equal(0, Pixels(pages.Single(), c => c.R > 200 && c.G < 80 && c.B < 80));
+            Assert.True(Pixels(pages[0], c => c.G > 100 && c.R < 80 && c.B < 80) > 20);
         }
 
         [Fact]

@@ -272,12 +272,13 @@ namespace LANTATOR
         }
 
         /// <summary>
-        /// The positions in currentFolder.TestArray of the tests selected in the test list.
+        /// The positions in currentFolder.TestArray of the tests selected in the test grid, in the
+        /// order of DGVsortedTestIDs.
         /// </summary>
         public List<int> DGVselectedIndex()
         {
-            List<int> sorted = DGVsortedTestIDs();
-            return TestListBox.SelectedIndices.Cast<int>().Where(i => i < sorted.Count).Select(i => sorted[i]).ToList();
+            string[] selected = gridViewer.GetFilterString().Split(',');
+            return DGVsortedTestIDs().Where(i => selected.Contains(currentFolder.TestArray[i].TestID.ToString())).ToList();
         }
 
         public void progressctrls_Update(string text)
