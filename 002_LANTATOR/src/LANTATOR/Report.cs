@@ -3824,6 +3824,21 @@ namespace LANTATOR
             return false;
         }
         /// <summary>
+        /// After a test's lines: the next test when this one is done, the footer when printing
+        /// stops, and the cable and tester that the next test's page check compares with.
+        /// </summary>
+        private void TestEnds(CableType cable, ref bool continuePrinting)
+        {
+            if (R.increment)
+                IncrementTest(ref continuePrinting);
+            if (!continuePrinting)
+            {
+                Report.HeaderFooter hf = new Report.HeaderFooter(MF, R, Report.HeaderType.Footer);
+            }
+            R.previousCable = cable;
+            R.previousTester = TesterT.LanTEK;
+        }
+        /// <summary>
         /// PageEnds may end the page first; the test then starts the next one.
         /// </summary>
         private void PrintFiber(ref TEST_DATA data, ref bool continuePrinting)
@@ -3834,14 +3849,7 @@ namespace LANTATOR
                 if (PageEnds(data, CableType.Fiber, ref continuePrinting))
                     return;
                 Report.FiberTest fiber = new Report.FiberTest(MF, ref data, ref R, summarydata, ref continuePrinting);
-                if (R.increment)
-                    IncrementTest(ref continuePrinting);
-                if (!continuePrinting)
-                {
-                    Report.HeaderFooter hf = new Report.HeaderFooter(MF, R, Report.HeaderType.Footer);
-                }
-                R.previousCable = CableType.Fiber;
-                R.previousTester = TesterT.LanTEK;
+                TestEnds(CableType.Fiber, ref continuePrinting);
             }
             catch (Exception e)
             {
@@ -3884,13 +3892,7 @@ namespace LANTATOR
                     TestDetails td = new TestDetails(ref data, ref R);
                 }
                 R.increment = true;
-                IncrementTest(ref continuePrinting);
-                if (!continuePrinting)
-                {
-                    Report.HeaderFooter hf = new Report.HeaderFooter(MF, R, Report.HeaderType.Footer);
-                }
-                R.previousCable = CableType.TDR;
-                R.previousTester = TesterT.LanTEK;
+                TestEnds(CableType.TDR, ref continuePrinting);
             }
             catch (Exception e)
             {
