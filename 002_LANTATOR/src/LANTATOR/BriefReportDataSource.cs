@@ -90,6 +90,7 @@ namespace LANTATOR
         {
             //Only numeric test IDs are passed on to the query
             string ids = string.Join(",", (Filter ?? "").Split(',').Select(id => id.Trim()).Where(id => { int value; return int.TryParse(id, out value); }).ToArray());
+            if (ids.Length == 0) ids = "NULL";
             AddTabletoDataSet("Test", "Select Test.ID As TestID, Test.* , Case WHEN Test.TestFail=1 THEN 'Fail' ELSE 'Pass' End As Result, Folder.Name as JobName from Test Inner Join Folder on Test.ParentID=Folder.ID Where Test.ID in (" + ids + ")");
             return Dset;
         }
@@ -156,6 +157,11 @@ namespace LANTATOR
         /// <param name="Table">Datatable to be added</param>
         private void AddTabletoDataSet(string TableName, DataTable Table)
         {
+            if (Table == null)
+            {
+                Table = new DataTable();
+                Table.Columns.Add("TestID", typeof(int));
+            }
             Dset.Tables.Add(Table);
             Dset.Tables[Dset.Tables.Count - 1].TableName = TableName;
         }
