@@ -134,6 +134,8 @@ namespace LANTATOR
 		{
 			DataSourceHelper dh = new DataSourceHelper(_project);
 			DataTable dt = GetSubTestWithResults();
+			if (dt == null)
+				return GetSchema();
 
 			string validPairsPass = DataSourceHelper.GetValidPairsString(ReportDataSourceHelper.Project, _testID, false);
 			int AdapterID = _project.GetAdapterId(_testID, false);
