@@ -113,6 +113,8 @@ namespace LANTATOR
 			{
 				if (sPairs[i+1]==null)
 					continue;
+				if (anIter + 1 >= validPairs)
+					break;
 
 				++anIter;
 				tmpStr[anIter] = new string[cols];
