@@ -242,8 +242,8 @@ namespace LANTATOR
                 from RtnLoss where Parentid in (@TestIDs)) As A ";
 
         /// <summary>
-        /// Pair-data results are taken per row of each table. CreatePairDataResult counts these
-        /// rows, so adding or removing a union branch changes what counts as an overall Pass.
+        /// Pair-data results are taken per row of each table. CreatePairDataResult checks each of
+        /// these rows for the overall result.
         /// </summary>
         private string SQLQueryLantekPairDataPassFail = @"Select ID as TestID, 'Length' As TestType,
                 Case When Pass=0 And Marginal=0 THEN 'Pass' When Pass=0 And Marginal<>0 THEN '*Pass' When Pass<>0 And Marginal<> 0 THEN '*Fail' Else 'Fail' End As Result
@@ -281,13 +281,12 @@ namespace LANTATOR
                             Union All
                             Select 3 as CableID, 'FiberTEK FDX Autotest' as CableType) as a
                             Left outer join test b 
-                            on a.CableType=b.TestType
+                            on a.CableType=b.TestType And b.ParentID=@JobID
                             left outer join Wiremap c
                             on b.ID=c.ParentID
                             left outer join
                             (Select ID, Count(TestFail) as PassResult from Test where TestFail=0 Group By ID) d
                             on b.ID=d.id
-                            where b.ParentID=@JobID
                             Group By a.CableID, a.CableType
                             Order By a.CableID;";
 
@@ -639,14 +638,13 @@ namespace LANTATOR
 
         }
         /// <summary>
-        /// The loop runs from 0 up to and including the relation count, so it asks for one more
-        /// index than GetRelationCount returns. The relation count is always looked up for "Twisted
-        /// Pair", whatever the test type.
+        /// The loop runs from 0 up to, but not including, the relation count. The relation count
+        /// is looked up for the given test type.
         /// </summary>
         public DataSet GetDataSet(string JobType, int TestID, UnitType UnitType, Utilities.WiremapOptions WiremapType, ChartType ChartType, string TestType)
         {
             DataSet ds = new DataSet();
-            for (int i = 0; i <= GetRelationCount(JobType, "Twisted Pair"); i++)
+            for (int i = 0; i < GetRelationCount(JobType, TestType); i++)
             {
                 DataTable dt = GetDataTable(JobType, TestID, i, UnitType, WiremapType, ChartType, TestType);
                 ds.Tables.Add(dt);
@@ -1851,7 +1849,7 @@ namespace LANTATOR
 
         /// <summary>
         /// Adds a TabResults table with one merged result per sub-test type and row. A "Pair Data"
-        /// row is added with TestID set to the whole ID list.
+        /// row with the merged result of all the tests is added for each test ID.
         /// </summary>
         public DataSet CreateTabResultsTable(string JobType, DataSet DataSet, string TestIDs)
         {
@@ -1863,11 +1861,15 @@ namespace LANTATOR
             DataTable DataTablePairData = _project.GetDataTable(SQLQueryLantekPairDataPassFail.Replace(TestReplaceString, TestIDs));
             if (DataTablePairData != null)
             {
-                DataRow dr = DataTable.NewRow();
-                dr["TestID"] = TestIDs;
-                dr["TestType"] = "Pair Data";
-                dr["Result"] = CreatePairDataResult(DataTablePairData);
-                DataTable.Rows.Add(dr);
+                string pairDataResult = CreatePairDataResult(DataTablePairData);
+                foreach (string id in TestIDs.Split(','))
+                {
+                    DataRow dr = DataTable.NewRow();
+                    dr["TestID"] = id.Trim();
+                    dr["TestType"] = "Pair Data";
+                    dr["Result"] = pairDataResult;
+                    DataTable.Rows.Add(dr);
+                }
             }
 
             DataSet.Tables.Add(DataTable);
@@ -1876,12 +1878,12 @@ namespace LANTATOR
         }
 
         /// <summary>
-        /// Pass requires exactly six Pass rows, one for each pair-data branch of a single test.
+        /// Pass requires at least one row, with every row a Pass.
         /// After that, any *Pass wins over any *Fail, and anything else is Fail.
         /// </summary>
         private string CreatePairDataResult(DataTable DataTablePairData)
         {
-            if (DataTablePairData.Select("Result='Pass'").Count() == 6)
+            if (DataTablePairData.Rows.Count > 0 && DataTablePairData.Select("Result<>'Pass'").Count() == 0)
                 return "Pass";
             if (DataTablePairData.Select("Result='*Pass'").Count() >= 1)
                 return "*Pass";
@@ -3046,7 +3048,7 @@ namespace LANTATOR
                     if (IsLanTEKI(testerType))
                         ACRN = "ACR-N|1,2|4,5|3,6|7,8";
                     else
-                        ACRN = "ACR-N|1,2-4,5|1,2-3,6|1,2-7,8|4,5-3,6|4,5-3,6|3,6-7,8";
+                        ACRN = "ACR-N|1,2-4,5|1,2-3,6|1,2-7,8|4,5-3,6|4,5-7,8|3,6-7,8";
                     ACRF = "ACR-F|1,2-4,5|1,2-3,6|1,2-7,8|4,5-1,2|4,5-3,6|4,5-7,8|3,6-1,2|3,6-4,5|3,6-7,8|7,8-1,2|7,8-4,5|7,8-3,6";
                     PSNEXT = "PS NEXT|1,2|4,5|3,6|7,8";
                     PSACRN = "PS ACR-N|1,2|4,5|3,6|7,8";
