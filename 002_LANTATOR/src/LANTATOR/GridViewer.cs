@@ -303,11 +303,13 @@ namespace LANTATOR
             // Only tests whose ParentID equals the job ID are loaded. Each call builds a new
             // source with its own session handlers.
             DevExpress.Data.Filtering.CriteriaOperator c = DevExpress.Data.Filtering.CriteriaOperator.Parse("ParentID =" + CurrentJobID);
+            DevExpress.Xpo.XPInstantFeedbackSource oldSource = instantFeedBackSource;
             instantFeedBackSource = new DevExpress.Xpo.XPInstantFeedbackSource(typeof(LANTATOR.Views.RALMETECModel.Test));
             instantFeedBackSource.FixedFilterCriteria = c;
             instantFeedBackSource.ResolveSession += new  EventHandler<DevExpress.Xpo.ResolveSessionEventArgs>(instantDS_ResolveSession);
             instantFeedBackSource.DismissSession += new EventHandler<DevExpress.Xpo.ResolveSessionEventArgs>(instantDS_DismissSession);
             this.grdTestDetails.DataSource = instantFeedBackSource;
+            if (oldSource != null) oldSource.Dispose();
             this._jobType = JobType;
         }
 
