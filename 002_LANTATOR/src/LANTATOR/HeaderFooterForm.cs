@@ -367,6 +367,7 @@ namespace LANTATOR
             pictureBoxLogo.Width = pictureBoxLogo.Image.Width;
             labelLogoDimensions.Text = pictureBoxLogo.Image.Width.ToString() + " x " + pictureBoxLogo.Image.Height.ToString();
             textBoxLogoPath.Text = string.Empty;
+            logo = null;
         }
     }
 }
