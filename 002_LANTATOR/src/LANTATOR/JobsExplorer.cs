@@ -729,7 +729,7 @@ namespace LANTATOR
                         // A cut or drag from another instance is completed by deleting the source
                         // job in that database. The other instance still shows it, hence the
                         // message asking the user to refresh there.
-                        if (items[5] == "Cut" || items[5] == "DragDrop")
+                        if (result && (items[5] == "Cut" || items[5] == "DragDrop"))
                         {
                             DeleteFolder(items[1], Convert.ToInt32(items[2]));
                             XtraMessageBox.Show(Utilities.TS.DataMovedExternalRefreshSource, Utilities.TS.RefreshSourceInstance, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
