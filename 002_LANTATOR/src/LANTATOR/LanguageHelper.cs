@@ -46,17 +46,17 @@ namespace LANTATOR
             }
             else
             {
-                // The English fallback looks in the current working directory, not the install
-                // folder. If that file is missing too, nothing is saved and the thread culture
+                // The English fallback also looks in the install folder. If that file is
+                // missing too, nothing is saved and the thread culture
                 // stays unchanged.
                 Utilities.currentCulture = "en-US";
                 currentLanguage = "en";
-                path = System.IO.Directory.GetCurrentDirectory() + "\\";
+                path = installDir + "\\";
                 path = path + currentLanguage + ".resources";
                 fi = new FileInfo(path);
                 if (fi.Exists)
                 {
-                    L.Tx = ResourceManager.CreateFileBasedResourceManager(currentLanguage, ".", null);
+                    L.Tx = ResourceManager.CreateFileBasedResourceManager(currentLanguage, installDir, null);
                 }
                 else
                 {
