@@ -98,11 +98,15 @@ namespace LANTATOR
             for (int i = 1; i < 5; i++)
             {
                 object val = view.GetRowCellValue(rowHandle, "PropRate" + i.ToString());
-                // Cells must hold integer text; a null cell or a value like "65.5" throws here
-                // instead of being skipped.
-                decimal _nvp = (decimal)Convert.ToInt32(val.ToString());
-                if (_nvp != new decimal(0) && _nvp < _curMinVal)
-                    _curMinVal = _nvp;
+                // Cells may hold decimal values; a null cell reads as 0 and unreadable cells
+                // are skipped.
+                try
+                {
+                    decimal _nvp = Convert.ToDecimal(val);
+                    if (_nvp != new decimal(0) && _nvp < _curMinVal)
+                        _curMinVal = _nvp;
+                }
+                catch { }
             }
             return _curMinVal;
         }
@@ -233,7 +237,7 @@ namespace LANTATOR
                 {
                     // A bare number leaves an empty remainder, and Replace with an empty search
                     // string throws ArgumentException, so the whole string is parsed here.
-                    rtVal = Convert.ToDecimal(unitStr == "" ? "0" : unitStr);
+                    rtVal = Convert.ToDecimal(unitStr == "" ? "0" : unitStr, CultureInfo.InvariantCulture);
                 }
                 return rtVal;
             }
