@@ -178,7 +178,7 @@ namespace LANTATOR
                 for (int i = 0; i < s.Length; i++)
                 {
                     myChar = s[i];
-                    if (!Char.IsDigit(myChar))
+                    if (myChar < '0' || myChar > '9')
                     {
                         XtraMessageBox.Show(Utilities.TS.errNotANumber, "Invalid Input", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         this.textBoxNumeric.Focus();
