@@ -227,6 +227,7 @@ namespace LANTATOR
             int bytesReturned = 0;
 
             bool dismounted = DeviceIoControl(device, FSCTL_DISMOUNT_VOLUME, IntPtr.Zero, 0, IntPtr.Zero, 0, ref bytesReturned, IntPtr.Zero);
+            new Microsoft.Win32.SafeHandles.SafeFileHandle(device, true).Dispose();
             return dismounted;
         }
 
@@ -343,7 +344,7 @@ namespace LANTATOR
             FileInfo fi = new FileInfo(path);
             if (!fi.Exists) return string.Empty;
 
-            FileStream fs = new FileStream(path, FileMode.Open);
+            FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Read);
             Byte[] version = new Byte[25];
             //From the specification for the App Image: Last 25 bytes mark the App Image version. For example, "Version 2.79" is a valid App Image version
             fs.Seek(fs.Length - 25, SeekOrigin.Begin);
