@@ -10,11 +10,14 @@ namespace LANTATOR
         private static string registryKeyMRU = @"SOFTWARE\Ideal Industries\IDEAL DataCENTER\Recent File List\MRU";
         public static IList<string> GetRecentFilesList()
         {
-            // The MRU key must already exist: OpenSubKey returns null when it is missing, and the
-            // next call would then throw.
+            // OpenSubKey returns null when the MRU key is missing; the list is then empty.
             using (Microsoft.Win32.RegistryKey reg = (Microsoft.Win32.Registry.CurrentUser.OpenSubKey(registryKeyMRU)))
             {
                 IList<string> mruList = new List<string>();
+                if (reg == null)
+                {
+                    return mruList;
+                }
                 foreach (string i in reg.GetValueNames()) 
                 {
                     if (i == "max")
@@ -32,6 +35,10 @@ namespace LANTATOR
             using (Microsoft.Win32.RegistryKey reg = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(registryKeyMRU))
             {
                 int theCount;
+                if (reg == null)
+                {
+                    return 0;
+                }
                 theCount = reg.GetValueNames().Count();
                 reg.Close();
                 // Subtracting one discounts the "max" size setting, so this count assumes that
@@ -41,7 +48,7 @@ namespace LANTATOR
         }
         public static Boolean AddValue(string Value)
         {
-            using (Microsoft.Win32.RegistryKey reg = (Microsoft.Win32.Registry.CurrentUser.OpenSubKey(registryKeyMRU,true)))
+            using (Microsoft.Win32.RegistryKey reg = (Microsoft.Win32.Registry.CurrentUser.CreateSubKey(registryKeyMRU)))
             {
                 // The name depends on the current culture's date format. The value count is added
                 // so that two entries saved in the same second get different names.
