@@ -289,9 +289,9 @@ namespace LANTATOR
                             // Any unit other than "ft" is taken as metres. Feet are converted to
                             // metres and then scaled by 100.
                             if (sTmp[1] == "ft")
-                                length[i] = (double)((System.Convert.ToDouble(sTmp[0])) / 3.2808f) * 100d;
+                                length[i] = (double)((System.Convert.ToDouble(sTmp[0], System.Globalization.CultureInfo.InvariantCulture)) / 3.2808f) * 100d;
                             else
-                                length[i] = (double)Convert.ToDouble(sTmp[0]) * 100d;
+                                length[i] = (double)Convert.ToDouble(sTmp[0], System.Globalization.CultureInfo.InvariantCulture) * 100d;
 
                             if (iter.Current.SelectSingleNode("@skew") != null)
                                 skew[i] = (UInt16)iter.Current.SelectSingleNode("@skew").ValueAsInt;
