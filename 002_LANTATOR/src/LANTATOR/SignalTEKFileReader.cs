@@ -79,9 +79,9 @@ namespace LANTATOR
             try
             {
                 Stream xmlStream = null;
-                // File.Open with only a FileMode asks for read-write access with no sharing. A
-                // read-only file or one open elsewhere ends in the catch and gives null.
-                using (FileStream fs = File.Open(Path, FileMode.Open))
+                // The file is opened for reading only and shared with other readers and writers.
+                // A file that cannot be opened ends in the catch and gives null.
+                using (FileStream fs = File.Open(Path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 {
                     xmlStream = fs;
                     if (fs != null)
