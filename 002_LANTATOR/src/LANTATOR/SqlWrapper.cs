@@ -21,7 +21,16 @@ namespace LANTATOR
                         return; //We already have a connection
                     
                     _sqlCeConnection = new SqlCeConnection(connectionString);
-                    _sqlCeConnection.Open();
+                    try
+                    {
+                        _sqlCeConnection.Open();
+                    }
+                    catch
+                    {
+                        _sqlCeConnection.Dispose();
+                        _sqlCeConnection = null;
+                        throw;
+                    }
             }//end-lock
         }//end Open()
 
@@ -51,9 +60,9 @@ namespace LANTATOR
                 }
                 catch
                 {
-                    // Any failure is swallowed and reported as zero rows affected, so callers
-                    // cannot tell an error from a no-op.
-                    return 0;
+                    // Any failure is passed on to the caller, so an error is not mistaken for a
+                    // no-op.
+                    throw;
                 }
             }//end-lock
         }//end ExecuteNonQuery()
