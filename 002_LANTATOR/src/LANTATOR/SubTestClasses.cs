@@ -180,8 +180,8 @@ namespace LANTATOR
             TS = MainForm.TS;
         }
         /// <summary>
-        /// Slot 0 of sPairs is the limit label, and pair i is stored at i + 1. For coax every
-        /// present entry gets the name "Cx" but is counted only once.
+        /// Slot 0 of sPairs is the limit label, and pair i is stored at i + 1. For coax
+        /// only the first present entry gets the name "Cx", and it is counted once.
         /// </summary>
         public void initPairStrings(string[] sPairStrs, string sTestType)
         {
@@ -202,7 +202,10 @@ namespace LANTATOR
                     for (int i = 0; i < MaxPairs; i++)
                     {
                         if (sPairStrs[i] != null)
+                        {
                             sPairs[i + 1] = "Cx";
+                            break;
+                        }
                     }
                     validPairs = 1;
                     break;
