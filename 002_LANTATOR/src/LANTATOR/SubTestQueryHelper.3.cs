@@ -1245,15 +1245,15 @@ namespace LANTATOR
 
             // Per-type query for PS ACR-F, read from the PSACRF table. It has four single pairs
             // per head, bits 1 to 8, and DH rows from the _NE columns and RH rows from the _FE
-            // columns. Each branch writes 7 As TestTypeID, the same value as the PS ACR-N query,
-            // so AttenuationOrder and anything keyed on TestTypeID treat these rows the same as PS
-            // ACR-N rows.
+            // columns. Each branch writes 8 As TestTypeID, matching the short-query ID, so
+            // AttenuationOrder leaves these rows at 8 and anything keyed on TestTypeID keeps them
+            // apart from PS ACR-N rows.
             SubTestQueryPSACRF = "Select  TestID,TestTypeID,TestType,PairID,Pair,HeadTypeID,HeadType,WorstCaseValue,Limit,Margin,WorstOverallValue,"
                 + "WorstOverallLimit,WorstOverallMargin, Convert(Decimal(10,1),substring(WorstOverallValue,1,Charindex('d',WorstOverallValue)-1))  "
                 + "As WorstValue, Convert(Decimal(10,1),substring(Margin,1,Charindex('d',Margin)-1))  As MarginValue, PassValue,MarginalValue,"
                 + "Case When PassValue=0 And MarginalValue=0 Then 'Pass' When PassValue=0 And MarginalValue<>0 Then '*Pass' When PassValue<>0 "
                 + "And MarginalValue<>0 Then '*Fail' Else 'Fail' End As Result, Case When TestTypeID=1 then 3 When TestTypeID=3 then 1 else "
-                + "TestTypeID End As AttenuationOrder  from (   Select ParentID as TestID, 7 As TestTypeID, 'PS ACR-F' As TestType, "
+                + "TestTypeID End As AttenuationOrder  from (   Select ParentID as TestID, 8 As TestTypeID, 'PS ACR-F' As TestType, "
                 + "0 As PairID, '7,8' As Pair, 0 As HeadTypeID, 'DH' As HeadType,"
                 +
                 "  Convert(nvarchar,Convert(Decimal(10,1),Convert(decimal,dB_NE1)/10)) +'dB' + ' @ ' +  "
@@ -1267,7 +1267,7 @@ namespace LANTATOR
                 + "Convert(decimal,WorstCaseLimit_NE1)/10))  + 'dB'  As WorstOverallLimit,  Convert(nvarchar,Convert(Decimal(10,1),"
                 + "Convert(decimal,WorstCase_NE1)/10) - Convert(Decimal(10,1),Convert(decimal,WorstCaseLimit_NE1)/10))  + 'dB' As WorstOverallMargin,  "
                 + " Pass_NE & 1 As PassValue, Marginal_NE & 1 As MarginalValue  From PSACRF Where ParentID in (@TestIDs)  "
-                + "Union All  Select ParentID as TestID, 7 As TestTypeID, 'PS ACR-F' As TestType, 1 As PairID, '3,6' As Pair, 0 As HeadTypeID, "
+                + "Union All  Select ParentID as TestID, 8 As TestTypeID, 'PS ACR-F' As TestType, 1 As PairID, '3,6' As Pair, 0 As HeadTypeID, "
                 + "'DH' As HeadType,  Convert(nvarchar,Convert(Decimal(10,1),Convert(decimal,dB_NE2)/10)) +'dB' + ' @ ' +  "
                 + GetFrequencyString(1, 2, 1, "")
                 + "Convert(nvarchar,"
@@ -1280,7 +1280,7 @@ namespace LANTATOR
                 + "Convert(decimal,WorstCaseLimit_NE2)/10))  + 'dB'  As WorstOverallLimit,  Convert(nvarchar,Convert(Decimal(10,1),"
                 + "Convert(decimal,WorstCase_NE2)/10) - Convert(Decimal(10,1),Convert(decimal,WorstCaseLimit_NE2)/10))  + 'dB' As WorstOverallMargin,  "
                 + " Pass_NE & 2 As PassValue, Marginal_NE & 2 As MarginalValue  From PSACRF Where ParentID in (@TestIDs)  "
-                + "Union All  Select ParentID as TestID, 7 As TestTypeID, 'PS ACR-F' As TestType, 2 As PairID, '5,4' As Pair,0 As HeadTypeID, "
+                + "Union All  Select ParentID as TestID, 8 As TestTypeID, 'PS ACR-F' As TestType, 2 As PairID, '5,4' As Pair,0 As HeadTypeID, "
                 + "'DH' As HeadType,  Convert(nvarchar,Convert(Decimal(10,1),Convert(decimal,dB_NE3)/10)) +'dB' + ' @ ' +  "
                 + GetFrequencyString(1, 3, 1, "")
                 + "Convert(nvarchar,"
@@ -1293,7 +1293,7 @@ namespace LANTATOR
                 + "Convert(decimal,WorstCaseLimit_NE3)/10))  + 'dB'  As WorstOverallLimit,  Convert(nvarchar,Convert(Decimal(10,1),"
                 + "Convert(decimal,WorstCase_NE3)/10) - Convert(Decimal(10,1),Convert(decimal,WorstCaseLimit_NE3)/10))  + 'dB' As WorstOverallMargin,  "
                 + " Pass_NE & 4 As PassValue, Marginal_NE & 4 As MarginalValue  From PSACRF Where ParentID in (@TestIDs)"
-                + "  Union All  Select ParentID as TestID, 7 As TestTypeID, 'PS ACR-F' As TestType, 3 As PairID, '1,2' As Pair, 0 As HeadTypeID, "
+                + "  Union All  Select ParentID as TestID, 8 As TestTypeID, 'PS ACR-F' As TestType, 3 As PairID, '1,2' As Pair, 0 As HeadTypeID, "
                 + "'DH' As HeadType,  Convert(nvarchar,Convert(Decimal(10,1),Convert(decimal,dB_NE4)/10)) +'dB' + ' @ ' +  "
                 + GetFrequencyString(1, 4, 1, "")
                 + "Convert(nvarchar,Convert(Decimal(10,1),"
@@ -1307,7 +1307,7 @@ namespace LANTATOR
                 + "Convert(nvarchar,Convert(Decimal(10,1),"
                 + "Convert(decimal,WorstCase_NE4)/10) - Convert(Decimal(10,1),Convert(decimal,WorstCaseLimit_NE4)/10))  + 'dB' As WorstOverallMargin, "
                 + "  Pass_NE & 8 As PassValue, Marginal_NE & 8 As MarginalValue  From PSACRF Where ParentID in (@TestIDs)  "
-                + "Union All  Select ParentID as TestID, 7 As TestTypeID, 'PS ACR-F' As TestType, 0 As PairID, '7,8' As Pair, 1 As HeadTypeID, "
+                + "Union All  Select ParentID as TestID, 8 As TestTypeID, 'PS ACR-F' As TestType, 0 As PairID, '7,8' As Pair, 1 As HeadTypeID, "
                 + "'RH' As HeadType,  Convert(nvarchar,Convert(Decimal(10,1),Convert(decimal,dB_FE1)/10)) +'dB' + ' @ ' +  "
                 + GetFrequencyString(1, 1, 2, "")
                 + "Convert(nvarchar,Convert(Decimal(10,1),"
@@ -1320,7 +1320,7 @@ namespace LANTATOR
                 + "Convert(decimal,WorstCaseLimit_FE1)/10))  + 'dB'  As WorstOverallLimit,  Convert(nvarchar,Convert(Decimal(10,1),"
                 + "Convert(decimal,WorstCase_FE1)/10) - Convert(Decimal(10,1),Convert(decimal,WorstCaseLimit_FE1)/10))  + 'dB' As WorstOverallMargin,  "
                 + " Pass_FE & 1 As PassValue, Marginal_FE & 1 As MarginalValue  From PSACRF Where ParentID in (@TestIDs)  "
-                + "Union All  Select ParentID as TestID, 7 As TestTypeID, 'PS ACR-F' As TestType, 1 As PairID, '3,6' As Pair, 1 As HeadTypeID, "
+                + "Union All  Select ParentID as TestID, 8 As TestTypeID, 'PS ACR-F' As TestType, 1 As PairID, '3,6' As Pair, 1 As HeadTypeID, "
                 + "'RH' As HeadType,  Convert(nvarchar,Convert(Decimal(10,1),Convert(decimal,dB_FE2)/10)) +'dB' + ' @ ' +  "
                 + GetFrequencyString(1, 2, 2, "")
                 + "Convert(nvarchar,Convert(Decimal(10,1),"
@@ -1333,7 +1333,7 @@ namespace LANTATOR
                 + "Convert(decimal,WorstCaseLimit_FE2)/10))  + 'dB'  As WorstOverallLimit,  Convert(nvarchar,Convert(Decimal(10,1),"
                 + "Convert(decimal,WorstCase_FE2)/10) - Convert(Decimal(10,1),Convert(decimal,WorstCaseLimit_FE2)/10))  + 'dB' As WorstOverallMargin,  "
                 + " Pass_FE & 2 As PassValue, Marginal_FE & 2 As MarginalValue  From PSACRF Where ParentID in (@TestIDs)  "
-                + "Union All  Select ParentID as TestID, 7 As TestTypeID, 'PS ACR-F' As TestType, 2 As PairID, '5,4' As Pair, 1 As HeadTypeID, "
+                + "Union All  Select ParentID as TestID, 8 As TestTypeID, 'PS ACR-F' As TestType, 2 As PairID, '5,4' As Pair, 1 As HeadTypeID, "
                 + "'RH' As HeadType,  Convert(nvarchar,Convert(Decimal(10,1),Convert(decimal,dB_FE3)/10)) +'dB' + ' @ ' +   "
                 + GetFrequencyString(1, 3, 2, "")
                 + "Convert(nvarchar,Convert(Decimal(10,1),"
@@ -1346,7 +1346,7 @@ namespace LANTATOR
                 + "Convert(decimal,WorstCaseLimit_FE3)/10))  + 'dB'  As WorstOverallLimit,  Convert(nvarchar,Convert(Decimal(10,1),"
                 + "Convert(decimal,WorstCase_FE3)/10) - Convert(Decimal(10,1),Convert(decimal,WorstCaseLimit_FE3)/10))  + 'dB' As WorstOverallMargin,  "
                 + " Pass_FE & 4 As PassValue, Marginal_FE & 4 As MarginalValue  From PSACRF Where ParentID in (@TestIDs)  "
-                + "Union All  Select ParentID as TestID, 7 As TestTypeID, 'PS ACR-F' As TestType, 3 As PairID, '1,2' As Pair, 1 As HeadTypeID, "
+                + "Union All  Select ParentID as TestID, 8 As TestTypeID, 'PS ACR-F' As TestType, 3 As PairID, '1,2' As Pair, 1 As HeadTypeID, "
                 + "'RH' As HeadType,  Convert(nvarchar,Convert(Decimal(10,1),Convert(decimal,dB_FE4)/10)) +'dB' + ' @ ' +  "
                 + GetFrequencyString(1, 4, 2, "")
                 + "Convert(nvarchar,Convert(Decimal(10,1),"
@@ -1402,13 +1402,13 @@ namespace LANTATOR
 
             // Per-type queries, indexed to line up with the short-query IDs. The position is the
             // ID minus one: NEXT at 0, Return Loss at 1, Insertion Loss at 2, on through PS ACR-F
-            // at 7. The last two slots hold SubTestQueryNEXT and SubTestQueryReturnLoss. The array
+            // at 7. The last two slots hold SubTestQueryTDNEXT and SubTestQueryTDReturnLoss. The array
             // stores the string references current at this moment. Assigning a new text to any of
             // these fields later does not change what the array returns. Adding a test type means
             // appending here in the same ID order, or every later index shifts.
             SubTestQueries = new string[]{ SubTestQueryNEXT, SubTestQueryReturnLoss, SubTestQueryInsertionLoss, SubTestQueryACRN,
-                                             SubTestQueryACRF, SubTestQueryPSNEXT, SubTestQueryPSACRN, SubTestQueryPSACRF, SubTestQueryNEXT,
-                                             SubTestQueryReturnLoss};
+                                             SubTestQueryACRF, SubTestQueryPSNEXT, SubTestQueryPSACRN, SubTestQueryPSACRF, SubTestQueryTDNEXT,
+                                             SubTestQueryTDReturnLoss};
         }
         
     }
