@@ -68,7 +68,10 @@ namespace LANTATOR
                 SetVisibility(false);
             }
             else
+            {
+                SetVisibility(true);
                 xrPictureResultSubTestLine.Image = LANTATOR.ImageHelper.ImageCollectionPassFail.Images[DataSourceHelper.GetPassFailImageIndex(row["Result"].ToString(), false)];
+            }
         }
         /// <summary>
         /// Covers every row cell except xrLabel1, which is always hidden.
