@@ -75,7 +75,7 @@ namespace LANTATOR
                         {
                             // The length data is prepared with 4 before uData is read, so this
                             // call has to come before the reads below. The coax case reads the
-                            // same TP field without doing this first.
+                            // same TP field and prepares it the same way first.
                             td.TP.LENGTH.initSummaryData(4);
                             this.statistics.length += (double)td.TP.LENGTH.uData.Value;
                             this.statistics.tplength += (double)td.TP.LENGTH.uData.Value;
@@ -163,6 +163,7 @@ namespace LANTATOR
                     }
                     if (td.TP != null)
                     {
+                        td.TP.LENGTH.initSummaryData(4);
                         this.statistics.length += (double)td.TP.LENGTH.uData.Value;
                         this.statistics.coaxlength += (double)td.TP.LENGTH.uData.Value;
                     }
