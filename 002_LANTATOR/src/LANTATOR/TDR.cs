@@ -209,7 +209,7 @@ namespace LANTATOR
 
         /// <summary>
         /// Reads only the header; the graph arrays are filled by ParseGraphData or readGraphData.
-        /// Unboxing needs the exact boxed type, so each value is unboxed as signed and then
+        /// Unboxing needs the exact boxed type, so each value is unboxed as its column type and then
         /// reinterpreted as unsigned.
         /// </summary>
         public void ParseTestData(DataRow row)
@@ -218,7 +218,7 @@ namespace LANTATOR
             this.channel = (ushort)(short)row["Channel"];
             this.waveLength = (ushort)(short)row["WaveLength"];
             this.noOfDataPoints = (uint)(int)row["NoOfDataPoints"];
-            this.TotalLength = (uint)(int)row["TotalLength"];
+            this.TotalLength = row["TotalLength"] is int ? (uint)(int)row["TotalLength"] : (uint)row["TotalLength"];
             this.MinimumValue = (uint)(int)row["MinimumValue"];
             this.MaximumValue = (uint)(int)row["MaximumValue"];
             
