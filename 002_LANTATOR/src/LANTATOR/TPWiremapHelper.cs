@@ -416,13 +416,13 @@ namespace LANTATOR
             }
             if (IsSolid[pinNo])
             {
-                p = new Pen(PinColor[pinNo], pWidth);
+                p = new Pen(colors[pinNo], pWidth);
                 dc.DrawLine(p, xDH, Yheight, xob1, Yheight);
                 dc.DrawLine(p, xoe1, Yheight, xRH, Yheight);
             }
             else
             {
-                p = new Pen(PinColor[pinNo], pWidth - 1);//ThickPen
+                p = new Pen(colors[pinNo], pWidth - 1);//ThickPen
                 p.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
                 p.DashPattern = new float[] { 1.5F, 3F };
 
