@@ -38,7 +38,10 @@ namespace LANTATOR
                     for (int i = 0; i < MaxPairs; i++)
                     {
                         if (sPairStrs[i] != null)
+                        {
                             sPairs[i + 1] = "Cx";
+                            break;
+                        }
                     }
                     // Coax counts as one valid pair whatever labels were passed in.
                     validPairs = 1;
