@@ -74,7 +74,7 @@ namespace LANTATOR
                         // This only sets a flag; the upload code has to check
                         // cancelUploadInProgress to stop.
                         if (uploadInProgress) cancelUploadInProgress = true; 
-                        else this.Dispose();
+                        else this.Close();
                     }
                     break;
             }
@@ -513,6 +513,9 @@ namespace LANTATOR
                 // unplugged since it was chosen.
                 if (!SelectedTester.IsConnected(ref messages))
                 {
+                    InitialState();
+                    SetState(TestUploadState.Tester);
+                    Cursor = Cursors.Arrow;
                     MessageBox.Show(messages, MF.tr.TesternotfoundTryagain);
                     return;
                 }
@@ -863,17 +866,18 @@ namespace LANTATOR
                     creation[i] = files[i].CreationTime;
                 }
                 // Sorts the files by creation time so that the first delete removes the oldest
-                // file. The loop then refetches the folder and keeps deleting until ten or fewer
+                // file. The loop then keeps deleting in that order until ten or fewer
                 // files remain. Subdirectories are not counted because GetFiles lists files only.
                 Array.Sort(creation, files);
                 if (files.Length > 10)
                 {
+                    int k = 0;
                     do
                     {
-                        files[0].Delete();
-                        files = folder.GetFiles();
+                        files[k].Delete();
+                        k++;
                     }
-                    while (files.Length > 10);
+                    while (files.Length - k > 10);
                 }
             }
             catch (Exception ex)
