@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Timers;
 using System.Windows.Forms;
 
@@ -45,7 +46,7 @@ namespace LANTATOR
             get
             {
                 if (Lantek == LantekType.LantekI)
-                    return double.Parse(serial.Connection.tester.version.Substring(0, 5));
+                    return double.Parse(serial.Connection.tester.version.Substring(0, 5), CultureInfo.InvariantCulture);
                 else
                     return 3;
             }
