@@ -97,7 +97,7 @@ namespace LANTATOR
             Boolean dirty = false;
             StringBuilder deviceInfo = new StringBuilder(string.Empty);
             if (Options.LantekType != LantekType.LantekII && !Options.BothTypes) return;
-            SerialDevice.Port port = (SerialDevice.Port)serialports[0];
+            SerialDevice.Port port = new SerialDevice.Port();
 
             // Each gadget port is looked up again in the current device list by its COM name. The
             // first one no longer listed is removed from the view, from serialports and from the
@@ -113,10 +113,10 @@ namespace LANTATOR
                     {
                         if (deviceInfo.ToString().Contains("Gadget"))
                         {
-                            // Substring(j, 4) takes the four characters from "COM", for example
-                            // "COM7", and that is the form stored in Port.name.
+                            // ComNumber reads all digits after "COM", for example "COM12" gives
+                            // "COM12", and that is the form stored in Port.name.
                             Int32 j = deviceInfo.ToString().IndexOf("COM");
-                            if (p.name == deviceInfo.ToString().Substring(j, 4))
+                            if (p.name == "COM" + ComNumber(deviceInfo.ToString()))
                             {
                                 dirty = true;
                                 break;
@@ -152,8 +152,9 @@ namespace LANTATOR
                 if (deviceInfo.ToString().Contains("Gadget"))
                 {
                     Int32 j = deviceInfo.ToString().IndexOf("COM");
+                    dirty = false;
                     foreach (SerialDevice.Port p in serialports)
-                        if (p.name == deviceInfo.ToString().Substring(j, 4))
+                        if (p.name == "COM" + ComNumber(deviceInfo.ToString()))
                         {
                             dirty = true;
                             break;
@@ -163,18 +164,26 @@ namespace LANTATOR
                         SerialDevice.Port port;
                         port.driver = deviceInfo.ToString();
                         j = port.driver.IndexOf("COM");
-                        port.name = port.driver.Substring(j, 4);
-                        // The single character after "COM" is parsed as a base 10 number, for
-                        // example "COM7" gives 7.
-                        port.com = Convert.ToInt32(port.driver.Substring(j + 3, 1), 10);
+                        port.com = ComNumber(port.driver);
+                        // The digits after "COM" are parsed as a base 10 number, for
+                        // example "COM12" gives 12.
+                        port.name = "COM" + port.com.ToString();
                         serialports.Add(port);
                         string gadget = AddTester(port);
                         if (gadget != string.Empty)
-                            listview.Items.Insert(listview.Items.Count - 1, gadget);
+                            listview.Items.Insert((listview.Items.Count > 0) ? listview.Items.Count - 1 : 0, gadget);
 
                     }
                 }
             }
+        }
+        //*************************************************************************
+        private static int ComNumber(string driver)
+        {
+            int j = driver.IndexOf("COM") + 3;
+            int k = j;
+            while (k < driver.Length && char.IsDigit(driver[k])) k++;
+            return Convert.ToInt32(driver.Substring(j, k - j), 10);
         }
         //*************************************************************************
         void USBRemoved(Int32 aMask, string name)
@@ -375,7 +384,7 @@ namespace LANTATOR
 
             Boolean dirty = false;
 
-            SerialDevice.Port port = (SerialDevice.Port)serialports[0];
+            SerialDevice.Port port = new SerialDevice.Port();
             foreach (SerialDevice.Port p in serialports)
             {
                 if (p.name == tester)
@@ -442,7 +451,7 @@ namespace LANTATOR
                     break;
                 }
                 else
-                    return string.Empty;
+                    dirty = false;
             }//end foreach
             usbdrives.Remove(s);
             RemoveTester(s);
