@@ -360,9 +360,9 @@ namespace LANTATOR
         {
 	        UInt16 ret;
 	        // Below 31 each group of three values spans 20 indexes. The modulo and division here
-	        // are float operations, so they can produce fractions before the cast truncates them.
-	        // For example, 4 gives 20, and 2 gives 6.67 + 6 + 1, which truncates to 13.
-	        if(freq < 31) if((freq - 1) % 3 != 0) ret = (UInt16)((freq - 1) / 3 * 20 + ((freq - 1) % 3) * 6 + 1);
+	        // work on the whole-number part of the value, so no fraction is carried over.
+	        // For example, 4 gives 20, and 2 gives 0 + 6 + 1, which is 7.
+	        if(freq < 31) if((freq - 1) % 3 != 0) ret = (UInt16)((int)(freq - 1) / 3 * 20 + ((int)(freq - 1) % 3) * 6 + 1);
 			              else
 						    ret = (UInt16)((freq - 1) / 3 * 20 + ((freq - 1) % 3) * 6 + 0);
             else
@@ -409,7 +409,7 @@ namespace LANTATOR
 		        // Borrows a year: the day count goes back by one year's length, with one extra day
 		        // when that earlier year is a leap year.
 		        days += 365;
-		        if(((years--) + 2) % 4 == 0) days++;
+		        if(((--years) + 2) % 4 == 0) days++;
 	        }
 	        UInt16 year1 = (UInt16)(1990 + years);
 
@@ -460,7 +460,7 @@ namespace LANTATOR
 	        if((days -= ((years + 1) / 4)) < 0)
 	        {
 		        days += 365;
-		        if(((years--) + 2) % 4 == 0) days++;
+		        if(((--years) + 2) % 4 == 0) days++;
 	        }
 	        UInt16 year1 = (UInt16)(1990 + years);
 
