@@ -371,8 +371,8 @@ namespace LANTATOR
             {
                 // The dataset is cleared once here, and each selected item is then added on top by
                 // PopulateTestsInGridView.
-                ResetDataview();
-                int[] selectedRows = this.fileBrowser.ShellViewer.GetSelectedRows();
+                FolderAndFiles = null;
+                int[] selectedRows = (int[])this.Invoke(new Func<int[]>(this.fileBrowser.ShellViewer.GetSelectedRows));
                 if (selectedRows.Length > 0)
                 {
                     int rowHandle;
@@ -381,7 +381,7 @@ namespace LANTATOR
 
                     {
                         rowHandle = focusedRowHandle;
-                        item = (Winexplorer.ExplorerFile)this.fileBrowser.ShellViewer.GetRow(rowHandle);
+                        item = (Winexplorer.ExplorerFile)this.Invoke(new Func<int, object>(this.fileBrowser.ShellViewer.GetRow), rowHandle);
                         // Description holds the folder path of the explorer item.
                         PopulateTestsInGridView(item.Description);
                     }
@@ -436,8 +436,10 @@ namespace LANTATOR
                 selectedTester = (Tester)Testers[i];
 
                 // Tester captions take the form "ITester:\name", and the part after the backslash
-                // is compared. A caption with no backslash throws here.
-                s = TesterName.Split("\\".ToCharArray()).GetValue(1).ToString();
+                // is compared. A caption with no backslash matches no tester.
+                string[] parts = TesterName.Split("\\".ToCharArray());
+                if (parts.Length < 2) return null;
+                s = parts[1];
                 if (selectedTester.Name == s) return selectedTester;
 
                 selectedTester = null;
@@ -910,7 +912,7 @@ namespace LANTATOR
         {
             // sThread must already exist here. The timer is enabled only just before
             // RenewScanThread runs.
-            if ((FolderAndFiles != null) && (!sThread.IsAlive))
+            if (!sThread.IsAlive)
             {
                 CompleteDataSet();
 
