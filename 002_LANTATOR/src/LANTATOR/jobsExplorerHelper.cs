@@ -297,6 +297,7 @@ namespace LANTATOR
         /// </summary>
         public void SaveLayout()
         {
+            _layoutStream.SetLength(0);
             _treeList.SaveLayoutToStream(_layoutStream);  //Stores the layout into MemoryStream
         }
 
@@ -308,6 +309,7 @@ namespace LANTATOR
             try
             {
                 // Any failure while restoring the layout is ignored, and the tree stays as it is.
+                _layoutStream.Position = 0;
                 _treeList.RestoreLayoutFromStream(_layoutStream);   
             }
             catch { }
