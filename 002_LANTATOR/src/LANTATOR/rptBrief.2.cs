@@ -59,8 +59,9 @@ namespace LANTATOR
                 try
                 {
                     dataSourceHelper = new DataSourceHelper(ReportDataSourceHelper.Project);
-                    // A failure here leaves _summaryTable with whatever value it already held, not
-                    // null, so GroupHeader3 may read data from an earlier test.
+                    // Cleared first so a failure here leaves _summaryTable null and GroupHeader3
+                    // cannot read data from an earlier test.
+                    _summaryTable = null;
                     _summaryTable = dataSourceHelper.GetDataTable(dataRowView["Tester"].ToString(), Convert.ToInt32(dataRowView["TestID"]),
                         1, UnitType, WiremapType, ChartType, testType, false, false);
                 }
