@@ -55,6 +55,7 @@ namespace LANTATOR
                 /////////////////////////////////////Initialize Image ///////////////////////////////////////////
                 try
                 {
+                    ((SubTestsCharts)xrSubreportWiremapInsertionLoss.ReportSource).xrPictureBoxDH.Image = imageCollection.Images[0];
                     // This only runs when PDF export with preview is chosen; in the other mode the
                     // wiremap comes from the Wiremap table of _dataSet.
                     if (_validSubTests.Contains("Wiremap"))
