@@ -27,7 +27,11 @@ namespace LANTATOR
         public UnitType UnitType
         {
             get { return _unitType; }
-            set { _unitType = value; }
+            set
+            {
+                _unitType = value;
+                xrSubreportLantekFiber.ReportSource = new SubTestLantekFiber(_unitType);
+            }
         }
 
         public Utilities.WiremapOptions WiremapType
@@ -66,7 +70,7 @@ namespace LANTATOR
 
             xrLabelPageNumber.PrintOnPage += new PrintOnPageEventHandler(this.xrLabelPageNumber_PrintOnPage);
             // _unitType is still the default value here, because the UnitType setter can only run
-            // after construction. The fiber subreport therefore receives that default value.
+            // after construction. The UnitType setter rebuilds the fiber subreport with the set value.
             xrSubreportLantekFiber.ReportSource = new SubTestLantekFiber(_unitType);
             xrJobSummary.ReportSource = new rptJobSummary();
             xrJobSummary.ReportSource.DataSourceDemanded += new EventHandler<EventArgs>(ReportSource_DataSourceDemanded);
@@ -388,9 +392,8 @@ namespace LANTATOR
 
                     }
                 }
-                // qlimit is computed but never read. Substring(1) throws on an empty Limit,
-                // because Split gives one empty token and Substring(1) on it is out of range.
-                string qlimit = Row["Limit"].ToString().Split(" ".ToCharArray()).GetValue(0).ToString().Substring(1);
+                // qlimit is computed but never read. An empty first token gives an empty qlimit.
+                string qlimit = new string(Row["Limit"].ToString().Split(" ".ToCharArray()).GetValue(0).ToString().Skip(1).ToArray());
                 lblPairLimit.Text = Row["Limit"].ToString();
             }
         }
