@@ -187,6 +187,7 @@ namespace LANTATOR
             set
             {
                 _unitType = value;
+                this.xrSubreportLantekFiber.ReportSource = new SubTestLantekFiber3(value);
             }
         }
 
@@ -231,6 +232,7 @@ namespace LANTATOR
         private ChartDataSourceHelper CH = new ChartDataSourceHelper();
         private int _startPageNumber = 1;
         private bool _summaryShown = false;
+        private GroupField[] _designGroupFields;
 
         public PDFType PDFType
         {
@@ -301,6 +303,8 @@ namespace LANTATOR
 
         void rptBrief2_BeforePrint(object sender, PrintEventArgs e)
         {
+            _summaryShown = false;
+            this.xrJobSummary.Visible = true;
             SetSortOrder();
         }
 
@@ -310,6 +314,10 @@ namespace LANTATOR
         /// </summary>
         private void SetSortOrder()
         {
+            if (_designGroupFields == null)
+                _designGroupFields = this.GroupHeader4.GroupFields.Cast<GroupField>().ToArray();
+            this.GroupHeader4.GroupFields.Clear();
+            foreach (GroupField field in _designGroupFields) this.GroupHeader4.GroupFields.Add(field);
             // An empty sort order keeps the designer's group fields, but a null SortOrder passes
             // this check and fails on Split.
             if (SortOrder == "") return;
