@@ -361,7 +361,7 @@ namespace LANTATOR {
             // time of day are printed in separate labels.
             lblDate.Text = Utilities.formatdateTimeStruct(Convert.ToUInt32(dr["DateTime"])).Date.ToString("MMMM dd yyyy");
             lblTime.Text = Utilities.formatdateTimeStruct(Convert.ToUInt32(dr["DateTime"])).TimeOfDay.ToString();
-            AddCalibrationDate = true;
+            lblCalibrationDate.Visible = false;
             if (_addCalibrationDate == true && !Convert.IsDBNull(dr["CalDateTime_NE"])) {
                 // A stored value of "0" counts as no calibration date, so the label text is left
                 // unset.
