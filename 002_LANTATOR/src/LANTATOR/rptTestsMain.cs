@@ -180,6 +180,7 @@ namespace LANTATOR
             set
             {
                 this._unitType = value;
+                this.xrSubreportLantekFiber.ReportSource = new SubTestLantekFiber(value);
             }
         }
 
@@ -338,8 +339,8 @@ namespace LANTATOR
             // The subscription goes to the SubTests instance created in InitializeComponent.
             // Replacing xrSubreport1.ReportSource later would drop this handler.
             this.xrSubreport1.ReportSource.DataSourceDemanded += new EventHandler<EventArgs>(this.ReportSource_DataSourceDemanded);
-            // The unit type is read here, in the constructor, before any caller has had a chance
-            // to set UnitType.
+            // The unit type is read here, in the constructor, and the UnitType setter builds the
+            // subreport again with the chosen unit.
             this.xrSubreportLantekFiber.ReportSource = new SubTestLantekFiber(this._unitType);
             this.xrLantekTDR.ReportSource = new rptLantekTDR();
             this.xrJobSummary.ReportSource = new rptJobSummary();
@@ -611,6 +612,8 @@ namespace LANTATOR
                 this.xrLabelDateTime.Text = Utilities.formatdateTimeStruct(Convert.ToUInt32(rowToBePrinted["DateTime"])).ToString().Trim();
                 this.lblResult.Text = DataSourceHelper.GetTranslatedResult(sResult);
                 // A calibration value of "0" is treated as no date, just like DBNull.
+                lblCalibrationDate.Visible = false;
+                this.txtCalibrationDate.Visible = false;
                 if (AddCalibrationDate == true && !Convert.IsDBNull(rowToBePrinted["CalDateTime_NE"]))
                     if (rowToBePrinted["CalDateTime_NE"].ToString() != "0")
                     {
@@ -731,11 +734,12 @@ namespace LANTATOR
 
         private void ClearPairColumn(string ColumnName)
         {
-            // Clears the column in every PairData row of the shared data set, not only the current
-            // test's rows. Later tests that use that column also print blanks.
+            // Clears the column only in the current test's PairData rows of the shared data set.
+            DataRowView testRow = (DataRowView)this.GetCurrentRow();
             foreach (DataRow row in ((DataSet)this.DetailReport1.DataSource).Tables["PairData"].Rows)
             {
-                row[ColumnName] = "";
+                if (row.GetParentRow("PairData") == testRow.Row)
+                    row[ColumnName] = "";
             }
         }
         
@@ -756,9 +760,12 @@ namespace LANTATOR
                 {
                     // _currentCharts is filled by GroupHeader4. That band groups on TestTypeID at
                     // level 1, so it is the outer group and prints before this HeadType header. If
-                    // charts were never built for this sub-test type, the previous picture stays.
+                    // charts were not built for this sub-test type, the picture is cleared.
                     if (_currentCharts == null)
+                    {
+                        xrPictureBox3.Image = null;
                         return;
+                    }
                     if (rowToBePrinted["HeadType"].ToString() == "DH")
                     {
                         if (_currentCharts[0] == null)
@@ -795,6 +802,7 @@ namespace LANTATOR
                 // Needs at least one sub-test row of this type in table 2. CopyToDataTable throws
                 // on an empty selection, which skips the rest of this header, including the
                 // pass/fail icon.
+                _currentCharts = null;
                 int[] validPairsIDs = DataSourceHelper.GetValidPairsIDs(((DataSet)this.DetailReport2.DataSource).Tables[2].Select("TestType = '" + rowToBePrinted["TestType"] + "'").CopyToDataTable(), _validPairs, "Pair");
 
                 string subTestType = rowToBePrinted["TestType"].ToString();
