@@ -613,8 +613,10 @@ namespace LANTATOR
                     json = json.TrimEnd(',');
                     string filter = "TestID=" + Row["TestID"].ToString() + " And TestTypeID=" + Row["TestTypeID"].ToString()
                         + " And HeadTypeID=" + Row["HeadTypeID"].ToString() + " AND PairID in (" + json + ")";
-                    // CopyToDataTable throws when nothing matches. The catch then skips assigning
-                    // xrSubreport1.
+                    // CopyToDataTable throws when nothing matches. The catch then leaves
+                    // xrSubreport1 holding the hidden, empty subreport set here.
+                    st.SetVisibility(false);
+                    this.xrSubreport1.ReportSource = st;
                     DataTable dtPairData = _dataset.Tables[2].Select(filter).CopyToDataTable();
                     DataTable clonedDtPairData = DataSourceHelper.ApplyPairRelevance(dtPairData, PairsTable, "Pair");
                     
@@ -661,6 +663,7 @@ namespace LANTATOR
 
             this.lblSubTestType.Text = DataSourceHelper.GetTranslatedTestTypeName(currentTest);
             
+            _currentCharts = new byte[2][];
             if (TestHasCharts)
             {
                 
