@@ -503,6 +503,7 @@ namespace LANTATOR {
         private DevExpress.XtraReports.UI.XRLabel lblCapacitance;
         #endregion
         private System.Data.DataTable _datasourceTable;
+        private System.Drawing.Image[] _sourceIcons;
         public rptTestsMainSubPairData() {
             InitializeComponent();
             this.BeforePrint += new System.Drawing.Printing.PrintEventHandler(rptBriefSubPairData_BeforePrint);
@@ -511,6 +512,7 @@ namespace LANTATOR {
 
         void rptBriefSubPairData_BeforePrint(object sender, System.Drawing.Printing.PrintEventArgs e) {
             _datasourceTable = (System.Data.DataTable)this.DataSource;    
+            _sourceIcons = null;
             Localize();
         }
 
@@ -591,6 +593,8 @@ namespace LANTATOR {
         }
 
         private System.Drawing.Image[] GetSourceIcon(System.Data.DataTable dataTable) {
+            if (_sourceIcons != null)
+                return _sourceIcons;
             System.Drawing.Image[] Row = new System.Drawing.Image[7];
             System.Data.DataRow DataRow = (System.Data.DataRow)dataTable.Select("ValueType='Result'").GetValue(0);
             if (DataRow != null) {
@@ -622,6 +626,7 @@ namespace LANTATOR {
                     Row[6] = DataSourceHelper.GetPassFailImageSmall(DataRow["Impedance"].ToString());
                 DataRow["Impedance"] = GetResultTranslation(DataRow["Impedance"].ToString());
             }
+            _sourceIcons = Row;
             return Row;
         }
 
