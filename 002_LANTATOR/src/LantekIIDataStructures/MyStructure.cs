@@ -160,10 +160,10 @@ namespace LantekIIDataStructures
                 if (tdrdata.GraphData[tempEnd] > (tdrdata.GraphData[beginpnt] + 40))
                     break;
             
-            // The loop exits at 0 when no sample rises 40 above the reference, so this test
-            // against 1 only catches a break at index 1; otherwise the end is taken 5 points
+            // The loop exits at 0 when no sample rises 40 above the reference; that case and a
+            // break at index 1 take the fallback, otherwise the end is taken 5 points
             // before the rise.
-            if (tempEnd == 1) return tdrdata.NumberOfDataPoints - 500;
+            if (tempEnd <= 1) return tdrdata.NumberOfDataPoints - 500;
             else return tempEnd - 5;
         }
         private void SetOTDRMinMax(ref TEST_HEADER HeaderInfo, ref TDR_SweepData TDRInfo)
