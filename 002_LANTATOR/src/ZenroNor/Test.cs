@@ -631,8 +631,8 @@ namespace ZenroNor
                 TDRSweepData = new TDR_SweepData();
                 Error = TDRSweepData.Read(br);
             }
-            // Conversion still runs when graph or TDR parsing failed; that error is what gets
-            // returned unless the graph conversion overwrites it.
+            // Conversion still runs when graph or TDR parsing failed, except the graph
+            // conversion; that error is what gets returned.
             br.Close();
 
             LT2TestHeader = new LantekIIDataStructures.TEST_HEADER();
@@ -646,7 +646,8 @@ namespace ZenroNor
                     LT2GraphData = new LantekIIDataStructures.TwistedPairGraphData();
                     // Graph data is converted from TPGraphData even when the read branch above was
                     // not taken, in which case that struct holds whatever an earlier call left.
-                    Error = LT2GraphData.Set(ref TPGraphData, MyConvertor.FreqKhzToIndex(LT2TestHeader.CableInfo.nStopFreq * 100));
+                    if (Error == 0)
+                        Error = LT2GraphData.Set(ref TPGraphData, MyConvertor.FreqKhzToIndex(LT2TestHeader.CableInfo.nStopFreq * 100));
                 }
             }
             else if ((LT2TestHeader.TestType & 0x1C0) != 0) // TDR 
