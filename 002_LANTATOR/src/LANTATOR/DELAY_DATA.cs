@@ -115,11 +115,14 @@ namespace LANTATOR {
 		    }
 		    else if (sTestType == "Coaxial Cable")
 		    {	
-			    // Coax reports a single result, but every non-null input slot is still named "Cx".
+			    // Coax reports a single result, so only the first non-null input slot is named "Cx".
 			    validPairs = 1;
 			    for ( int ii = 0; ii < MaxPairs; ii++ )
 				    if ( sPairStrs[ii] != null )
+				    {
 					    sPairs[ii+1] = "Cx";
+					    break;
+				    }
 
 		    }
 		    else if (sTestType == "Twisted Pair")
