@@ -104,7 +104,9 @@ namespace LANTATOR
                 xrLabelDateTime.Text = Utilities.formatdateTimeStruct(Convert.ToUInt32(dataRowView["DateTime"])).ToString();
 
                 // A null or "0" calibration value leaves the calibration fields hidden. They are
-                // never set back to hidden here, so once shown they stay visible for later tests.
+                // hidden again for each test, so a previous test's date never carries over.
+                lblCalibrationDate.Visible = false;
+                txtCalibrationDate.Visible = false;
                 if (AddCalibrationDate && (!Convert.IsDBNull(dataRowView["CalDateTime_NE"])))
                 {
                     if (dataRowView["CalDateTime_NE"].ToString() != "0")
