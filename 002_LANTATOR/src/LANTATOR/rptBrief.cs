@@ -54,6 +54,7 @@ namespace LANTATOR
         private int _startPageNumber = 1;
         private bool _showJobSummary;
         private bool _summaryShown = false;
+        private GroupField[] _designGroupFields;
 
 
         public rptBrief()
@@ -84,6 +85,8 @@ namespace LANTATOR
         {
             // The sort order must be applied in the report's BeforePrint, before any band binds to
             // its rows.
+            _summaryShown = false;
+            xrJobSummary.Visible = true;
             SetSortOrder();
         }
 

@@ -41,6 +41,7 @@ namespace LANTATOR
         /// Set once the job summary has been filled, so it appears at most once per report.
         /// </summary>
         private bool _summaryShown = false;
+        private GroupField[] _designGroupFields;
         private DataTable _pairsTable;
         private System.ComponentModel.IContainer components = null;
 
@@ -352,6 +353,8 @@ namespace LANTATOR
         {
             // Group fields must be in place before the document is built, so sorting is applied
             // here rather than in a band event.
+            _summaryShown = false;
+            this.xrJobSummary.Visible = true;
             SetSortOrder();
             Localize();
         }
@@ -663,6 +666,10 @@ namespace LANTATOR
 
         private void SetSortOrder()
         {
+            if (_designGroupFields == null)
+                _designGroupFields = this.GroupHeader1.GroupFields.Cast<GroupField>().ToArray();
+            this.GroupHeader1.GroupFields.Clear();
+            foreach (GroupField field in _designGroupFields) this.GroupHeader1.GroupFields.Add(field);
             // An empty sort string keeps only the designer's TestID grouping.
             if (SortOrder == "")
                 return;

@@ -36,6 +36,7 @@ namespace LANTATOR
         /// instance.
         /// </summary>
         private bool _summaryShown = false;
+        private GroupField[] _designGroupFields;
         private bool _showJobSummary;
         private UnitType _unitType;
         private WiremapOptions _wiremapType;
@@ -148,6 +149,8 @@ namespace LANTATOR
         {
             // Group fields must be in place before grouping starts, so this runs in the report's
             // own BeforePrint.
+            _summaryShown = false;
+            this.xrJobSummary.Visible = true;
             SetSortOrder();
             Localize();
         }
@@ -489,6 +492,10 @@ namespace LANTATOR
 
         void SetSortOrder()
         {
+            if (_designGroupFields == null)
+                _designGroupFields = GroupHeader1.GroupFields.Cast<GroupField>().ToArray();
+            GroupHeader1.GroupFields.Clear();
+            foreach (GroupField field in _designGroupFields) GroupHeader1.GroupFields.Add(field);
             // With an empty sort order, the designer's single TestID ascending group stays.
             if (SortOrder == "")
                 return;
