@@ -307,7 +307,7 @@ namespace LANTATOR
             {
                 // The update.m1 file doesn't follow the same spec as the app.img and sharkos.img files. It starts with
                 // "Version" and the label remains, where the others end with the version and the label is removed.
-                FileStream fs = new FileStream(fi.FullName, FileMode.Open);
+                FileStream fs = new FileStream(fi.FullName, FileMode.Open, FileAccess.Read);
                 int fileSize = (int)fs.Length;
                 Byte[] updatem1 = new Byte[fileSize];
                 fs.Read(updatem1, 0, fileSize);

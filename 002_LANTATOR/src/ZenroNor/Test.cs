@@ -608,7 +608,7 @@ namespace ZenroNor
             if (!File.Exists(path)) return -1; // It is not File , current dir exists
             try
             {
-                br = new System.IO.BinaryReader(File.Open(path, FileMode.Open));
+                br = new System.IO.BinaryReader(File.Open(path, FileMode.Open, FileAccess.Read));
                 if (Offset != 0) // if multipltest then seek for the test with specifed length
                     br.BaseStream.Seek(1364 * (Offset - 1), System.IO.SeekOrigin.Begin);
             }
