@@ -348,8 +348,8 @@ namespace LANTATOR
                     SerialDevice.Port port;
                     port.driver = deviceInfo.ToString();
                     Int32 j = port.driver.IndexOf("COM");
-                    port.name = port.driver.Substring(j, 4);
-                    port.com = Convert.ToInt32(port.driver.Substring(j + 3, 1), 10);
+                    port.com = ComNumber(port.driver);
+                    port.name = "COM" + port.com.ToString();
 
                     // dirty stays true only when no known port has the same name, so each COM port
                     // is added at most once.
