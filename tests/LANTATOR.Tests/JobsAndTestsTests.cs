@@ -359,6 +359,8 @@ namespace LANTATOR.Tests
                 tabs.TabPages.Cast<TabPage>().Select(t => t.Text));
             // The measured parts' tabs carry their result's image; the rest none.
             Assert.Equal(new[] { 2, 3, 4, 5, 6 }, tabs.TabPages.Cast<TabPage>().Where(t => t.ImageKey != "").Select(t => tabs.TabPages.IndexOf(t)));
+            // Pair Data passes when all its parts pass, though this test has no Headroom part.
+            Assert.Equal("Pass", ((DataSet)Member(Viewer, "_selectedTestDataSet")).Tables["TabResults"].Select("TestType='Pair Data'")[0]["Result"]);
 
             // NEXT: six pair combinations at each end, the failing one first; a chart for each end.
             Assert.Equal(12, next.DataRowCount);
