@@ -68,6 +68,8 @@ namespace LANTATOR.Tests
             Assert.Equal(Defines.LANTEKII, t.Tester);
             Assert.Equal(Utilities.formatTestType(Utilities.TESTTYPE_TWISTEDPAIR), t.TestType);
             Assert.Equal(new DateTime(2014, 1, 1), t.DateTime);
+            // The date is counted in seconds from 1990; the last day of a leap year keeps its date.
+            Assert.Equal(new DateTime(2024, 12, 31), Utilities.formatdateTimeStruct((uint)(new DateTime(2024, 12, 31) - new DateTime(1990, 1, 1)).TotalSeconds));
             Assert.Equal("CAT6 UTP", t.CableName);
             Assert.Equal("TIA Cat6 Chan", t.TestStandard);
             Assert.StartsWith("1 - 10 ", t.FreqRange);
