@@ -130,19 +130,19 @@ namespace LANTATOR
         #endregion
 
         #region Helper Props
-        private bool bh, bi, bq; private string bj, bs; private DataTable bo; private List<string> bp;
-        public bool IsLanTEKI { get { return bh; } set { bh = value; } }
+        private bool isLanTEKI, addCalibrationDate, testHasCharts; private string validSubTests, sortOrder; private DataTable summaryTable; private List<string> subTestValidPairsBeforeRelevance;
+        public bool IsLanTEKI { get { return isLanTEKI; } set { isLanTEKI = value; } }
 
-        public bool AddCalibrationDate { get { return bi; } set { bi = value; } }
+        public bool AddCalibrationDate { get { return addCalibrationDate; } set { addCalibrationDate = value; } }
 
-        public string _validSubTests { get { return bj; } set { bj = value; } }
-        public DataTable _summaryTable { set { bo = value; } get { return bo; } }
+        public string _validSubTests { get { return validSubTests; } set { validSubTests = value; } }
+        public DataTable _summaryTable { set { summaryTable = value; } get { return summaryTable; } }
 
-        public List<string> _subTestValidPairsBeforeRelevance { set { bp = value; } get { return bp; } }
+        public List<string> _subTestValidPairsBeforeRelevance { set { subTestValidPairsBeforeRelevance = value; } get { return subTestValidPairsBeforeRelevance; } }
 
-        public bool TestHasCharts { set { bq = value; } get { return bq; } }
+        public bool TestHasCharts { set { testHasCharts = value; } get { return testHasCharts; } }
 
-        public string SortOrder { set { bs = value; } get { return bs; } }
+        public string SortOrder { set { sortOrder = value; } get { return sortOrder; } }
         #endregion
 
         protected override void Dispose(bool disposing)
