@@ -278,7 +278,7 @@ namespace LANTATOR.Tests
                 .OrderBy(t => t, StringComparer.Ordinal).ToArray();
         }
 
-        // Job 10a: Tests ▸ Upload lists the simulated tester and My Computer; the tester, All and
+        // Tests ▸ Upload lists the simulated tester and My Computer; the tester, All and
         // Skip, then Upload fetch each job folder into <project>\Upload, save the tests, archive
         // them (Yes) and show the tree; OK closes and the main window shows the jobs. The
         // toolbar's Find tester, My Computer and a LANTEK I drive in USB mode (here a folder)
@@ -303,7 +303,7 @@ namespace LANTATOR.Tests
             Assert.Equal(new[] { "LT1-RAW-001=0" }, GridOf("JOB1.job"));
         }
 
-        // Job 10b: in the window of the toolbar's Upload, WinExplorer's ribbon and status bar
+        // In the window of the toolbar's Upload, WinExplorer's ribbon and status bar
         // show; Load LT II (Yes to the tester found) copies the tester's jobs and uploads them;
         // Load LT I takes a drive labelled LANTEK (here a folder) with a raw tree, which is
         // converted. Closing the window refreshes the job tree.
@@ -335,7 +335,7 @@ namespace LANTATOR.Tests
             Assert.Single(Directory.GetDirectories(staging, projectName + " *"));
         }
 
-        // Job 11: File ▸ Import of a folder of .LT1/.LT2 files and of a LANTEK I raw stored_tests
+        // File ▸ Import of a folder of .LT1/.LT2 files and of a LANTEK I raw stored_tests
         // tree (converted under Documents\IDC Files\LT1_Files), and File ▸ Import SignalTEK.
         [Fact]
         public void ImportTakesTestFilesARawTreeAndSignalTek()
