@@ -115,7 +115,6 @@ namespace LANTATOR
                         {
                             // ComNumber reads all digits after "COM", for example "COM12" gives
                             // "COM12", and that is the form stored in Port.name.
-                            Int32 j = deviceInfo.ToString().IndexOf("COM");
                             if (p.name == "COM" + ComNumber(deviceInfo.ToString()))
                             {
                                 dirty = true;
@@ -151,7 +150,6 @@ namespace LANTATOR
             {
                 if (deviceInfo.ToString().Contains("Gadget"))
                 {
-                    Int32 j = deviceInfo.ToString().IndexOf("COM");
                     dirty = false;
                     foreach (SerialDevice.Port p in serialports)
                         if (p.name == "COM" + ComNumber(deviceInfo.ToString()))
@@ -163,7 +161,6 @@ namespace LANTATOR
                     {
                         SerialDevice.Port port;
                         port.driver = deviceInfo.ToString();
-                        j = port.driver.IndexOf("COM");
                         port.com = ComNumber(port.driver);
                         // The digits after "COM" are parsed as a base 10 number, for
                         // example "COM12" gives 12.
@@ -347,7 +344,6 @@ namespace LANTATOR
                 {
                     SerialDevice.Port port;
                     port.driver = deviceInfo.ToString();
-                    Int32 j = port.driver.IndexOf("COM");
                     port.com = ComNumber(port.driver);
                     port.name = "COM" + port.com.ToString();
 
@@ -510,8 +506,8 @@ namespace LANTATOR
                         Int32 j = port.driver.IndexOf("COM");
                         string ccc = port.driver.Substring(j + 3);
                         // Digits after "COM" are kept up to the first non-digit, for example
-                        // "COM12)" gives "12" and the name "COM12". Unlike the gadget paths, this
-                        // handles numbers with two or more digits.
+                        // "COM12)" gives "12" and the name "COM12", as ComNumber reads the gadget
+                        // ports.
                         foreach (char c in ccc)
                             if (!char.IsDigit(c))
                             {
