@@ -54,16 +54,8 @@ namespace LANTATOR
                 // Commands run on whatever connection is current; if Open has not been called this
                 // is null and execution throws.
                 sqlCommand.Connection = _sqlCeConnection;
-                try
-                {
-                    return sqlCommand.ExecuteNonQuery();
-                }
-                catch
-                {
-                    // Any failure is passed on to the caller, so an error is not mistaken for a
-                    // no-op.
-                    throw;
-                }
+                // Any failure is passed on to the caller, so an error is not mistaken for a no-op.
+                return sqlCommand.ExecuteNonQuery();
             }//end-lock
         }//end ExecuteNonQuery()
 
