@@ -150,7 +150,7 @@ namespace LANTATOR
             row["Channel"] = (short)Channel;
             row["WaveLength"] = (short)WaveLength;
             row["NoOfDataPoints"] = (int)NoOfDataPoints;
-            row["TotalLength"] = (UInt32)this.TotalLength;
+            row["TotalLength"] = this.TotalLength;
             row["MinimumValue"] = (int)this.MinimumValue;
             row["MaximumValue"] = (int)this.MaximumValue;
         }
