@@ -127,6 +127,18 @@ namespace LANTATOR
         }
 
         /// <summary>
+        /// Puts the band's group fields back to those it held the first time this ran, so a
+        /// report's SetSortOrder adds the sort fields to the designer's grouping on every build.
+        /// </summary>
+        internal static void ResetGroupFields(GroupHeaderBand band, ref GroupField[] designFields)
+        {
+            if (designFields == null)
+                designFields = band.GroupFields.Cast<GroupField>().ToArray();
+            band.GroupFields.Clear();
+            band.GroupFields.AddRange(designFields);
+        }
+
+        /// <summary>
         /// Builds the pages under WaitForm2, writes the PDF and, for PDFWithPreview, shows it;
         /// false when the wait form's cancel stopped the build.
         /// </summary>

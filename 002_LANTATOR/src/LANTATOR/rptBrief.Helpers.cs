@@ -102,10 +102,7 @@ namespace LANTATOR
 
         private void SetSortOrder()
         {
-            if (_designGroupFields == null)
-                _designGroupFields = GroupHeader4.GroupFields.Cast<GroupField>().ToArray();
-            GroupHeader4.GroupFields.Clear();
-            foreach (GroupField field in _designGroupFields) GroupHeader4.GroupFields.Add(field);
+            ReportLauncher.ResetGroupFields(GroupHeader4, ref _designGroupFields);
             // An empty sort order leaves the existing grouping untouched.
             if (SortOrder == "") return;
 

@@ -314,10 +314,7 @@ namespace LANTATOR
         /// </summary>
         private void SetSortOrder()
         {
-            if (_designGroupFields == null)
-                _designGroupFields = this.GroupHeader4.GroupFields.Cast<GroupField>().ToArray();
-            this.GroupHeader4.GroupFields.Clear();
-            foreach (GroupField field in _designGroupFields) this.GroupHeader4.GroupFields.Add(field);
+            ReportLauncher.ResetGroupFields(this.GroupHeader4, ref _designGroupFields);
             // An empty sort order keeps the designer's group fields, but a null SortOrder passes
             // this check and fails on Split.
             if (SortOrder == "") return;

@@ -666,10 +666,7 @@ namespace LANTATOR
 
         private void SetSortOrder()
         {
-            if (_designGroupFields == null)
-                _designGroupFields = this.GroupHeader1.GroupFields.Cast<GroupField>().ToArray();
-            this.GroupHeader1.GroupFields.Clear();
-            foreach (GroupField field in _designGroupFields) this.GroupHeader1.GroupFields.Add(field);
+            ReportLauncher.ResetGroupFields(this.GroupHeader1, ref _designGroupFields);
             // An empty sort string keeps only the designer's TestID grouping.
             if (SortOrder == "")
                 return;

@@ -492,10 +492,7 @@ namespace LANTATOR
 
         void SetSortOrder()
         {
-            if (_designGroupFields == null)
-                _designGroupFields = GroupHeader1.GroupFields.Cast<GroupField>().ToArray();
-            GroupHeader1.GroupFields.Clear();
-            foreach (GroupField field in _designGroupFields) GroupHeader1.GroupFields.Add(field);
+            ReportLauncher.ResetGroupFields(GroupHeader1, ref _designGroupFields);
             // With an empty sort order, the designer's single TestID ascending group stays.
             if (SortOrder == "")
                 return;
