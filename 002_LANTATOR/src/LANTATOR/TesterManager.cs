@@ -503,18 +503,9 @@ namespace LANTATOR
                     port.driver = deviceInfo.ToString().Replace("{", "").Replace("}", "").Trim();
                     if (port.driver.Contains("COM"))
                     {
-                        Int32 j = port.driver.IndexOf("COM");
-                        string ccc = port.driver.Substring(j + 3);
                         // Digits after "COM" are kept up to the first non-digit, for example
-                        // "COM12)" gives "12" and the name "COM12", as ComNumber reads the gadget
-                        // ports.
-                        foreach (char c in ccc)
-                            if (!char.IsDigit(c))
-                            {
-                                ccc = ccc.Substring(0, ccc.IndexOf(c));
-                                break;
-                            }
-                        try { port.com = Convert.ToInt32(ccc, 10); }
+                        // "COM12)" gives 12 and the name "COM12".
+                        try { port.com = ComNumber(port.driver); }
                         catch (Exception e)
                         {
                             System.Windows.Forms.MessageBox.Show(e.Message);
