@@ -588,6 +588,8 @@ namespace LANTATOR.Tests
             // pass, marginal pass, marginal fail, fail. Pin 3 open, pins 1 and 2 shorted at DH.
             main.currentProject.ExecuteQuery("UPDATE [NEXT] SET Pass_NE=12, Marginal_NE=6 WHERE ParentID=1", true);
             main.currentProject.ExecuteQuery("UPDATE Wiremap SET Thrumap3=0, NEShorts1=2, NEShorts2=1 WHERE ParentID=1", true);
+            // A Headroom part that fails with no marginal bit.
+            main.currentProject.ExecuteQuery("INSERT INTO Headroom (ID, ParentID, Value, [Limit], Pass, Marginal) VALUES (1, 1, 95, 0, 1, 0)", true);
             Select("JOB1");
             GridView next = (GridView)Detail("TP-LT2-001", 4);
 
@@ -597,6 +599,7 @@ namespace LANTATOR.Tests
             Assert.Equal(icons, Enumerable.Range(0, 4).Select(i => (byte[])next.GetRowCellValue(i, "ResultIcon")).ToArray());
             Assert.Equal(string.Join(Environment.NewLine, "1 = 2 " + TS.WmapShort + " ", "2 = 1 " + TS.WmapShort + " ", "3 = " + TS.WmapOpen + " "),
                 ((ColumnView)Detail("TP-LT2-001", 2)).GetRowCellValue(0, "Faults"));
+            Assert.Equal("Fail", ((DataSet)Member(Viewer, "_selectedTestDataSet")).Tables["TabResults"].Select("TestType='Pair Data'")[0]["Result"]);
         }
     }
 }
