@@ -979,7 +979,7 @@ namespace LANTATOR
                     return null;
                 }
             }
-            else
+            // The list is read once the first transfer or its retry has completed.
             {
                 WaitForPrompt(300);
                 sp.PutString("rm " + "/tmp/" + sdoy + "\n");
@@ -1051,7 +1051,7 @@ namespace LANTATOR
                     return 0;
                 }
             }
-            else
+            // The list is read once the first transfer or its retry has completed.
             {
                 WaitForPrompt(300);
                 sp.PutString("rm " + "/tmp/" + sdoy + "\n");
