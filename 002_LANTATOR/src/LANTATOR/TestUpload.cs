@@ -1305,6 +1305,8 @@ namespace LANTATOR
                                 LRSFolder lrsf = project.getFolder(parents[0] + DotJob);
                                 find(parents[0] + DotJob,TestTypes.All);                                //Create file in tester
                                 Tests atests = GetTestList(project, parents[0] + DotJob);               //Find all the tests available in the tester
+                                if (atests.list == null) //list not transferred or upload cancelled
+                                    continue;
                                 foreach (Test test in atests.list)
                                 {
                                     if (!project.ContainsinRoot(lrsf.FolderName, test.name))            //if the test didn't exist then upload it
