@@ -2475,7 +2475,7 @@ namespace LANTATOR
             }
             else
             {
-                UploadLanTEKI(ref nodes, tests, ref project, T.Drive);
+                UploadLanTEKI(ref nodes, tests, ref project, Drive);
                 return;
             }
             UploadForm.progressBarTestUpload.Value = 0;
@@ -2542,7 +2542,7 @@ namespace LANTATOR
             }
             else
             {
-                UploadLanTEKI(tests, ref project, T.Drive);
+                UploadLanTEKI(tests, ref project, Drive);
                 return true;
             }
 
@@ -2570,7 +2570,7 @@ namespace LANTATOR
                 if(wph!= null)
                     wph.Close();
                 System.Threading.Thread.Sleep(500);
-                if (T.Device == DeviceType.Serial)
+                if (deviceType == DeviceType.Serial)
                 {
                     System.Threading.Thread.Sleep(250);
                     cleanup();
