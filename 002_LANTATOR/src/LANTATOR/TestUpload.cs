@@ -891,7 +891,7 @@ namespace LANTATOR
                 return null;
             }
             WaitForPrompt(100);
-            string filename = ftp_upload_path + folder + ".tests";
+            string filename = Path.GetDirectoryName(ftp_upload_path) + "\\" + folder + ".tests";
             ASCIIEncoding ascii_encoding = new ASCIIEncoding();
             FileInfo info = new FileInfo(filename);
             //File is not written to the disk yet, sleep till it is written to the disk
