@@ -368,7 +368,7 @@ namespace LANTATOR
 
         /// <summary>
         /// Fills the fiber subreport for one test row. Non-fiber rows return with nothing changed,
-        /// and any failure leaves the subreport as it was.
+        /// and a failure leaves the subreport with no data, so no earlier test's results show.
         /// </summary>
         private void ReportSourceLantekFiber_DataSourceDemanded(DataRowView Row)
         {
@@ -406,7 +406,8 @@ namespace LANTATOR
             }
             catch (Exception exp)
             {
-                Console.WriteLine("ReportSourceLantekFiber_DataSourceDemanded exp couth");
+                this.xrSubreportLantekFiber.ReportSource.DataSource = null;
+                Console.WriteLine("ReportSourceLantekFiber_DataSourceDemanded->" + exp.Message);
             }
         }
 
