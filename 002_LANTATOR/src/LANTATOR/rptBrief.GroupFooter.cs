@@ -300,29 +300,29 @@ namespace LANTATOR
 
                 /////////////////////////////////////Initialize Image ///////////////////////////////////////////
 
-                ((SubTestsCharts)xrSubreportWiremapInsertionLoss.ReportSource).xrPictureBoxDH.Image = ImageHelper.ByteArrayToImage((byte[])_dataSet.Tables["Wiremap"].Select("TestID=" + dataRowView["TestID"])[0]["Wiremap"]);
-                ((SubTestsCharts)xrSubreportWiremapInsertionLoss.ReportSource).xrPictureBoxRH.Image = ImageHelper.ByteArrayToImage((byte[])_dataSet.Tables["SubTests"].Select("TestID=" + dataRowView["TestID"] + " And TestTypeID=3")[0]["Chart"]);
+                ((SubTestsCharts)xrSubreportWiremapInsertionLoss.ReportSource).xrPictureBoxDH.Image = ImageHelper.ByteArrayToImage(_dataSet.Tables["Wiremap"].Select("TestID=" + dataRowView["TestID"]).FirstOrDefault()?["Wiremap"] as byte[]);
+                ((SubTestsCharts)xrSubreportWiremapInsertionLoss.ReportSource).xrPictureBoxRH.Image = ImageHelper.ByteArrayToImage(_dataSet.Tables["SubTests"].Select("TestID=" + dataRowView["TestID"] + " And TestTypeID=3").FirstOrDefault()?["Chart"] as byte[]);
 
-                ((SubTestsCharts)xrSubreportReturnLoss.ReportSource).xrPictureBoxDH.Image = ImageHelper.ByteArrayToImage((byte[])_dataSet.Tables["SubTests"].Select("TestID=" + dataRowView["TestID"] + " And TestTypeID=2 And HeadTypeID=0")[0]["Chart"]);
-                ((SubTestsCharts)xrSubreportReturnLoss.ReportSource).xrPictureBoxRH.Image = ImageHelper.ByteArrayToImage((byte[])_dataSet.Tables["SubTests"].Select("TestID=" + dataRowView["TestID"] + " And TestTypeID=2 And HeadTypeID=1")[0]["Chart"]);
+                ((SubTestsCharts)xrSubreportReturnLoss.ReportSource).xrPictureBoxDH.Image = ImageHelper.ByteArrayToImage(_dataSet.Tables["SubTests"].Select("TestID=" + dataRowView["TestID"] + " And TestTypeID=2 And HeadTypeID=0").FirstOrDefault()?["Chart"] as byte[]);
+                ((SubTestsCharts)xrSubreportReturnLoss.ReportSource).xrPictureBoxRH.Image = ImageHelper.ByteArrayToImage(_dataSet.Tables["SubTests"].Select("TestID=" + dataRowView["TestID"] + " And TestTypeID=2 And HeadTypeID=1").FirstOrDefault()?["Chart"] as byte[]);
 
-                ((SubTestsCharts)xrSubreportNEXT.ReportSource).xrPictureBoxDH.Image = ImageHelper.ByteArrayToImage((byte[])_dataSet.Tables["SubTests"].Select("TestID=" + dataRowView["TestID"] + " And TestTypeID=1 And HeadTypeID=0")[0]["Chart"]);
-                ((SubTestsCharts)xrSubreportNEXT.ReportSource).xrPictureBoxRH.Image = ImageHelper.ByteArrayToImage((byte[])_dataSet.Tables["SubTests"].Select("TestID=" + dataRowView["TestID"] + " And TestTypeID=1 And HeadTypeID=1")[0]["Chart"]);
+                ((SubTestsCharts)xrSubreportNEXT.ReportSource).xrPictureBoxDH.Image = ImageHelper.ByteArrayToImage(_dataSet.Tables["SubTests"].Select("TestID=" + dataRowView["TestID"] + " And TestTypeID=1 And HeadTypeID=0").FirstOrDefault()?["Chart"] as byte[]);
+                ((SubTestsCharts)xrSubreportNEXT.ReportSource).xrPictureBoxRH.Image = ImageHelper.ByteArrayToImage(_dataSet.Tables["SubTests"].Select("TestID=" + dataRowView["TestID"] + " And TestTypeID=1 And HeadTypeID=1").FirstOrDefault()?["Chart"] as byte[]);
 
-                ((SubTestsCharts)xrSubreportACRN.ReportSource).xrPictureBoxDH.Image = ImageHelper.ByteArrayToImage((byte[])_dataSet.Tables["SubTests"].Select("TestID=" + dataRowView["TestID"] + " And TestTypeID=4 And HeadTypeID=0")[0]["Chart"]);
-                ((SubTestsCharts)xrSubreportACRN.ReportSource).xrPictureBoxRH.Image = ImageHelper.ByteArrayToImage((byte[])_dataSet.Tables["SubTests"].Select("TestID=" + dataRowView["TestID"] + " And TestTypeID=4 And HeadTypeID=1")[0]["Chart"]);
+                ((SubTestsCharts)xrSubreportACRN.ReportSource).xrPictureBoxDH.Image = ImageHelper.ByteArrayToImage(_dataSet.Tables["SubTests"].Select("TestID=" + dataRowView["TestID"] + " And TestTypeID=4 And HeadTypeID=0").FirstOrDefault()?["Chart"] as byte[]);
+                ((SubTestsCharts)xrSubreportACRN.ReportSource).xrPictureBoxRH.Image = ImageHelper.ByteArrayToImage(_dataSet.Tables["SubTests"].Select("TestID=" + dataRowView["TestID"] + " And TestTypeID=4 And HeadTypeID=1").FirstOrDefault()?["Chart"] as byte[]);
 
-                ((SubTestsCharts)xrSubreportACRF.ReportSource).xrPictureBoxDH.Image = ImageHelper.ByteArrayToImage((byte[])_dataSet.Tables["SubTests"].Select("TestID=" + dataRowView["TestID"] + " And TestTypeID=5 And HeadTypeID=0")[0]["Chart"]);
-                ((SubTestsCharts)xrSubreportACRF.ReportSource).xrPictureBoxRH.Image = ImageHelper.ByteArrayToImage((byte[])_dataSet.Tables["SubTests"].Select("TestID=" + dataRowView["TestID"] + " And TestTypeID=5 And HeadTypeID=1")[0]["Chart"]);
+                ((SubTestsCharts)xrSubreportACRF.ReportSource).xrPictureBoxDH.Image = ImageHelper.ByteArrayToImage(_dataSet.Tables["SubTests"].Select("TestID=" + dataRowView["TestID"] + " And TestTypeID=5 And HeadTypeID=0").FirstOrDefault()?["Chart"] as byte[]);
+                ((SubTestsCharts)xrSubreportACRF.ReportSource).xrPictureBoxRH.Image = ImageHelper.ByteArrayToImage(_dataSet.Tables["SubTests"].Select("TestID=" + dataRowView["TestID"] + " And TestTypeID=5 And HeadTypeID=1").FirstOrDefault()?["Chart"] as byte[]);
 
-                ((SubTestsCharts)xrSubreportPSNEXT.ReportSource).xrPictureBoxDH.Image = ImageHelper.ByteArrayToImage((byte[])_dataSet.Tables["SubTests"].Select("TestID=" + dataRowView["TestID"] + " And TestTypeID=6 And HeadTypeID=0")[0]["Chart"]);
-                ((SubTestsCharts)xrSubreportPSNEXT.ReportSource).xrPictureBoxRH.Image = ImageHelper.ByteArrayToImage((byte[])_dataSet.Tables["SubTests"].Select("TestID=" + dataRowView["TestID"] + " And TestTypeID=6 And HeadTypeID=1")[0]["Chart"]);
+                ((SubTestsCharts)xrSubreportPSNEXT.ReportSource).xrPictureBoxDH.Image = ImageHelper.ByteArrayToImage(_dataSet.Tables["SubTests"].Select("TestID=" + dataRowView["TestID"] + " And TestTypeID=6 And HeadTypeID=0").FirstOrDefault()?["Chart"] as byte[]);
+                ((SubTestsCharts)xrSubreportPSNEXT.ReportSource).xrPictureBoxRH.Image = ImageHelper.ByteArrayToImage(_dataSet.Tables["SubTests"].Select("TestID=" + dataRowView["TestID"] + " And TestTypeID=6 And HeadTypeID=1").FirstOrDefault()?["Chart"] as byte[]);
 
-                ((SubTestsCharts)xrSubreportPSACRN.ReportSource).xrPictureBoxDH.Image = ImageHelper.ByteArrayToImage((byte[])_dataSet.Tables["SubTests"].Select("TestID=" + dataRowView["TestID"] + " And TestTypeID=7 And HeadTypeID=0")[0]["Chart"]);
-                ((SubTestsCharts)xrSubreportPSACRN.ReportSource).xrPictureBoxRH.Image = ImageHelper.ByteArrayToImage((byte[])_dataSet.Tables["SubTests"].Select("TestID=" + dataRowView["TestID"] + " And TestTypeID=7 And HeadTypeID=1")[0]["Chart"]);
+                ((SubTestsCharts)xrSubreportPSACRN.ReportSource).xrPictureBoxDH.Image = ImageHelper.ByteArrayToImage(_dataSet.Tables["SubTests"].Select("TestID=" + dataRowView["TestID"] + " And TestTypeID=7 And HeadTypeID=0").FirstOrDefault()?["Chart"] as byte[]);
+                ((SubTestsCharts)xrSubreportPSACRN.ReportSource).xrPictureBoxRH.Image = ImageHelper.ByteArrayToImage(_dataSet.Tables["SubTests"].Select("TestID=" + dataRowView["TestID"] + " And TestTypeID=7 And HeadTypeID=1").FirstOrDefault()?["Chart"] as byte[]);
 
-                ((SubTestsCharts)xrSubreportPSACRF.ReportSource).xrPictureBoxDH.Image = ImageHelper.ByteArrayToImage((byte[])_dataSet.Tables["SubTests"].Select("TestID=" + dataRowView["TestID"] + " And TestTypeID=8 And HeadTypeID=0")[0]["Chart"]);
-                ((SubTestsCharts)xrSubreportPSACRF.ReportSource).xrPictureBoxRH.Image = ImageHelper.ByteArrayToImage((byte[])_dataSet.Tables["SubTests"].Select("TestID=" + dataRowView["TestID"] + " And TestTypeID=8 And HeadTypeID=1")[0]["Chart"]);
+                ((SubTestsCharts)xrSubreportPSACRF.ReportSource).xrPictureBoxDH.Image = ImageHelper.ByteArrayToImage(_dataSet.Tables["SubTests"].Select("TestID=" + dataRowView["TestID"] + " And TestTypeID=8 And HeadTypeID=0").FirstOrDefault()?["Chart"] as byte[]);
+                ((SubTestsCharts)xrSubreportPSACRF.ReportSource).xrPictureBoxRH.Image = ImageHelper.ByteArrayToImage(_dataSet.Tables["SubTests"].Select("TestID=" + dataRowView["TestID"] + " And TestTypeID=8 And HeadTypeID=1").FirstOrDefault()?["Chart"] as byte[]);
             }
         }
 
