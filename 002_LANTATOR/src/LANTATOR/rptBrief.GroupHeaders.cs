@@ -93,8 +93,9 @@ namespace LANTATOR
                 }
                 catch { }
 
-                if (dt != null)
-                    DataSourceHelper.ApplyPairRelevance(((DataSet)DetailReport1.DataSource).Tables["SubTests"].Select("TestID=" + (int)dataRowView["TestID"]).CopyToDataTable(), dt, "Pair");
+                DataRow[] subTestRows = ((DataSet)DetailReport1.DataSource).Tables["SubTests"].Select("TestID=" + (int)dataRowView["TestID"]);
+                if (dt != null && subTestRows.Length > 0)
+                    DataSourceHelper.ApplyPairRelevance(subTestRows.CopyToDataTable(), dt, "Pair");
 
                 xrPictureBoxTestResult.Image = DataSourceHelper.GetPassFailImageBig(dataRowView["Result"].ToString());
                 lblResult.Text = DataSourceHelper.GetTranslatedResult(dataRowView["Result"].ToString());
