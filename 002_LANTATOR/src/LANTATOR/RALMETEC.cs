@@ -386,12 +386,12 @@ namespace LANTATOR
             if (serial.tester.handset == Lantek.HandsetType.Display) serial.lib.PutString("neinfo\r");
             else serial.lib.PutString("feinfo\r");
             Thread.Sleep(1000);
-            // Waits for the first non-empty line with no upper bound on tries.
+            // Waits for the first non-empty line, for at most five tries.
             do
             {
                 info = serial.lib.GetString();
                 ++retrycount;
-            } while (info.Length == 0);
+            } while (info.Length == 0 && retrycount < 5);
             do
             {
                 // Scans reply lines until the battery line or an empty read. For example,
