@@ -38,14 +38,14 @@ namespace LANTATOR
         #region Tester Public Properties
 
         /// <summary>
-        /// For LantekI, the first five characters of the version string are parsed, e.g. "1.234x"
-        /// gives 1.234. Every other type reports 3.
+        /// For a serial LantekI, the first five characters of the version string are parsed, e.g.
+        /// "1.234x" gives 1.234. Every other tester, a USB one included, reports 3.
         /// </summary>
         public double firmwareVersion
         {
             get
             {
-                if (Lantek == LantekType.LantekI)
+                if (Lantek == LantekType.LantekI && device == DeviceType.Serial)
                     return double.Parse(serial.Connection.tester.version.Substring(0, 5), CultureInfo.InvariantCulture);
                 else
                     return 3;
