@@ -2,6 +2,7 @@ using System;
 using System.Text;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using static LANTATOR.Lantek;
 using Microsoft.Win32;
 using System.Management;
@@ -288,12 +289,13 @@ namespace LANTATOR
         {
             ArrayList list = new ArrayList();
 
-            // Only serial ports are enumerated again here. USB testers already in testers are
-            // still returned.
+            // Only serial ports are enumerated again here, and a port whose tester is already held
+            // is not opened again. USB testers already in testers are still returned.
             BuildPortList(); //returns the devices found in serialports ArrayList
             //Add Serial testers
             foreach (SerialDevice.Port port in serialports)
-                AddTester(port);
+                if (!testers.Cast<Tester>().Any(t => t.Port == port.name))
+                    AddTester(port);
 
             foreach (Tester t in testers)
                 list.Add(t);
