@@ -72,12 +72,11 @@ namespace LANTATOR
             System.Drawing.Image img = null;
             try
             {
+                // The image reads from its stream for as long as it lives, so the stream is left
+                // open with it.
                 MemoryStream ms = new MemoryStream(bArray, 0, bArray.Length);
-                using (ms)
-                {
-                    ms.Write(bArray, 0, bArray.Length);
-                    img = System.Drawing.Image.FromStream(ms, true);
-                }
+                ms.Write(bArray, 0, bArray.Length);
+                img = System.Drawing.Image.FromStream(ms, true);
             }
             catch
             {
