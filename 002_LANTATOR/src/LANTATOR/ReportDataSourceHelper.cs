@@ -291,7 +291,7 @@ namespace LANTATOR
                     return DataSet;
                 }
 
-                return AddLantekChart(DataSet, ChartType, WiremapType, IsLanTEKI, IncludeWiremap, true, ParentForm);
+                return AddLantekChart(DataSet, ChartType, WiremapType, IsLanTEKI, IncludeWiremap, true, ParentForm, null, false, UnitType);
             }
             catch (Exception ex)
             {
