@@ -382,7 +382,7 @@ namespace LANTATOR
                 ApplyFilterToQueryArray(Filter, SQLQueriesSignalTek);
 
                 DataSet DataSet = _project.GetDataSet(SQLQueriesSignalTek, QueryNamesSignalTek);
-                if (DataSet == null) return null;
+                if (DataSet == null) { SplashScreenManager.CloseForm(false); return null; }
 
                 if (AddDetails)
                 {
@@ -407,7 +407,12 @@ namespace LANTATOR
                 if (AddDetails)AddSignalTekWiremap(DataSet,WiremapType,true);
                 return DataSet;
             }
-            catch { return null; }
+            catch (Exception ex)
+            {
+                SplashScreenManager.CloseForm(false);
+                Console.WriteLine("GetSignalTekDataset->" + ex.Message);
+                return null;
+            }
         }
 
         private static void ApplyFilterToQueryArray(string Filter,string[] Queries)
