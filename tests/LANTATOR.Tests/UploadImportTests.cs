@@ -355,7 +355,8 @@ namespace LANTATOR.Tests
         }
 
         // WinExplorer's filter: Failed, then Passed, load only those tests of the scanned folder;
-        // All takes every test file, also one whose name tells no result.
+        // All takes every test file, also one whose name tells no result. Two folders selected
+        // under Failed show every test of both once All is chosen.
         [Fact]
         public void FilterDecidesWhichTestsOfAFolderLoad()
         {
@@ -384,6 +385,19 @@ namespace LANTATOR.Tests
             Assert.True(all);
             Assert.Equal(new[] { "OFFICE.job/FIBER-001=0", "OFFICE.job/TP-LT2-001=1", "RISER.job/TDR-001=0" }, passed);
             Assert.Equal(new[] { "DISK/TDR-001=0", "DISK/TP-LT2-001=1" }, ProjectTests().Where(t => t.StartsWith("DISK/")));
+
+            string[] listed = null;
+            WithExplorer((explorer, form) =>
+            {
+                // What the scan does for the selected OFFICE.job and RISER.job.
+                Browser(explorer).OptFailOnly.Checked = true;
+                explorer.PopulateTestsInGridView(Path.Combine(testerDir, "OFFICE.job"));
+                explorer.PopulateTestsInGridView(Path.Combine(testerDir, "RISER.job"));
+                Browser(explorer).OptAll.Checked = true;
+                listed = Field<System.Data.DataSet>(explorer, "FolderAndFiles").Tables["FolderFiles"].Rows.Cast<System.Data.DataRow>()
+                    .Select(r => (string)r["File Name"]).OrderBy(n => n, StringComparer.Ordinal).ToArray();
+            });
+            Assert.Equal(new[] { "FIBER-001.p", "TDR-001.p", "TP-LT2-001.f" }, listed);
         }
 
         // A test whose name the job holds already: Skip leaves it out, Rename adds it with '*'.

@@ -480,6 +480,10 @@ namespace LANTATOR
 
                 _selectedFolder = SelectedFolder;
 
+                // The folders scanned before in this selection get back their rows that the
+                // filter hid, so StoredTable below holds every selected folder's full scan.
+                if (FolderAndFiles != null)
+                    FolderAndFiles = FFHelper.ApplyFilter(FolderAndFiles, StoredTable, "");
                 SearchAndCreateDataSet();
                 if (FolderAndFiles != null)
                 {
