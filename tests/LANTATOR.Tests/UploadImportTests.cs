@@ -184,9 +184,10 @@ namespace LANTATOR.Tests
         }
 
         // TestUploadForm from the main window's item: the entry at index in its tester list,
-        // Upload (a folder dialog, for My Computer, gets folder), then OK. Returns the entries
-        // listed and the tree of uploaded jobs and tests it showed.
-        private string[][] Wizard(string item, int index, string folder)
+        // Upload (a folder dialog, for My Computer, gets folder), then OK. With picked ("job" or
+        // "job\test"), Select lists folder's jobs and tests first and those nodes are picked.
+        // Returns the entries listed and the tree of uploaded jobs and tests it showed.
+        private string[][] Wizard(string item, int index, string folder, params string[] picked)
         {
             string[] testers = null;
             string[] uploaded = null;
@@ -200,14 +201,35 @@ namespace LANTATOR.Tests
                 }
                 wizard.BeginInvoke(new Action(() =>
                 {
-                    ListView list = Field<ListView>(wizard, "listViewTesters");
-                    testers = list.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
-                    list.Items[index].Selected = true;
-                    Button upload = Field<Button>(wizard, "buttonUploadTests");
-                    upload.PerformClick();
-                    uploaded = Field<TreeView>(wizard, "treeViewMS1").Nodes.Cast<TreeNode>()
-                        .Select(n => n.Text + ": " + string.Join(", ", n.Nodes.Cast<TreeNode>().Select(t => t.Text).OrderBy(t => t))).OrderBy(n => n).ToArray();
-                    upload.PerformClick();
+                    try
+                    {
+                        ListView list = Field<ListView>(wizard, "listViewTesters");
+                        testers = list.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+                        list.Items[index].Selected = true;
+                        TreeViewMS.TreeViewMS tree = Field<TreeViewMS.TreeViewMS>(wizard, "treeViewMS1");
+                        if (picked.Length > 0)
+                            Field<RadioButton>(wizard, "radioButtonSelect").Checked = true;
+                        foreach (string[] names in picked.Select(p => p.Split('\\')))
+                        {
+                            TreeNode node = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == names[0]);
+                            if (names.Length > 1)
+                                node = node.Nodes.Cast<TreeNode>().Single(n => n.Text == names[1]);
+                            tree.SelectedNode = node;
+                            tree.SelectedNodes.Add(node);
+                        }
+                        Button upload = Field<Button>(wizard, "buttonUploadTests");
+                        upload.PerformClick();
+                        uploaded = tree.Nodes.Cast<TreeNode>()
+                            .Select(n => n.Text + ": " + string.Join(", ", n.Nodes.Cast<TreeNode>().Select(t => t.Text).OrderBy(t => t))).OrderBy(n => n).ToArray();
+                        upload.PerformClick();
+                    }
+                    finally
+                    {
+                        // A step that throws still closes the wizard (which refuses while its wait
+                        // cursor shows), so the test fails instead of waiting.
+                        wizard.Cursor = Cursors.Default;
+                        wizard.Close();
+                    }
                 }));
             });
             return new[] { testers, uploaded };
@@ -301,6 +323,28 @@ namespace LANTATOR.Tests
             Assert.Equal(new[] { "FIBER-001=0", "TP-LT2-001=1" }, GridOf("OFFICE.job"));
             Assert.Equal(new[] { "TDR-001=0" }, GridOf("RISER.job"));
             Assert.Equal(new[] { "LT1-RAW-001=0" }, GridOf("JOB1.job"));
+        }
+
+        // My Computer with Select: a test of a folder of .job folders goes into its job, which a
+        // second upload finds (Skip leaves the test out); a folder whose name holds "job" without
+        // ".job" is listed as one job.
+        [Fact]
+        public void ComputerSelectionUploadsThePickedTests()
+        {
+            Start();
+            string[][] first = Wizard("uploadToolStripMenuItem", 1, testerDir, "RISER.job\\TDR-001");
+            Wizard("uploadToolStripMenuItem", 1, testerDir, "RISER.job\\TDR-001");
+            string myJobs = Path.Combine(dir, "myjobs");
+            Directory.CreateDirectory(myJobs);
+            File.Copy(Path.Combine(testerDir, "OFFICE.job", "TP-LT2-001.f.LT2"), Path.Combine(myJobs, "TP-LT2-001.f.LT2"));
+            // The folder is chosen with a backslash before its name, as on Windows, where the
+            // upload finds it by splitting the path at backslashes.
+            string[][] named = Wizard("uploadToolStripMenuItem", 1, dir + "\\myjobs", "myjobs\\TP-LT2-001");
+
+            Assert.Equal(new[] { "RISER.job: TDR-001" }, first[1]);
+            Assert.Equal(new[] { "myjobs: TP-LT2-001" }, named[1]);
+            Assert.Equal(new[] { "RISER.job", "myjobs" }, JobTree());
+            Assert.Equal(new[] { "RISER.job/TDR-001=0", "myjobs/TP-LT2-001=1" }, ProjectTests());
         }
 
         // In the window of the toolbar's Upload, WinExplorer's ribbon and status bar

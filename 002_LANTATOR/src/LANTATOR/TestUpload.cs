@@ -134,20 +134,20 @@ namespace LANTATOR
                 DirectoryInfo f; 
                
                 // A path that already names a .job folder is used as the source. Otherwise the
-                // node's folder is taken under project.UploadPath, unless the chosen path itself
-                // ends in that node's name.
+                // folder of the node's job (folders[0], the node itself for a job node) is taken
+                // under project.UploadPath, unless the chosen path itself ends in that job's name.
                 if (PCUploadPath.Contains(DotJob))
                     f = new DirectoryInfo(PCUploadPath);
                 else
                 {
                     string[] pcf = PCUploadPath.Split(new char[]{'\\'},StringSplitOptions.RemoveEmptyEntries);
-                    if (pcf[pcf.Length - 1].Equals(n.Text))
+                    if (pcf[pcf.Length - 1].Equals(folders[0]))
                         f = new DirectoryInfo(project.UploadPath);
                     else
                     {
                         // The name is appended directly, so project.UploadPath must end with a
                         // backslash.
-                        f = new DirectoryInfo(project.UploadPath + n.Text + '\\');
+                        f = new DirectoryInfo(project.UploadPath + folders[0] + '\\');
                     }
                 }
                 if (folders.Length == 1)
@@ -175,8 +175,9 @@ namespace LANTATOR
                 }
                 else //test not folder
                 {
-
-                    if (project.ContainsinRoot(folders[0] + DotJob))
+                    // The job is looked up by the name its folder gets in the project, as for a
+                    // job node.
+                    if (project.ContainsinRoot(f.Name))
                     {
                         bool s = false;
                         // "<name>.*.*" matches the test whatever its result and tester type, e.g.
@@ -184,7 +185,7 @@ namespace LANTATOR
                         FileInfo[] files = f.GetFiles(n.Text + ".*.*");
                         foreach (FileInfo info in files)
                         {
-                            s = project.AddToFolder(folders[0] + DotJob, info, TestUploadForm.duplicatetests == TestUploadForm.DuplicateTests.Skip);
+                            s = project.AddToFolder(f.Name, info, TestUploadForm.duplicatetests == TestUploadForm.DuplicateTests.Skip);
                             if (!success && s)
                                 success = true;
                         }
@@ -431,7 +432,8 @@ namespace LANTATOR
                 nodes.Clear();
                 if (dir.Name.Contains("job"))
                 {
-                    TreeNode node = new TreeNode(dir.Name.Substring(0, dir.Name.IndexOf(DotJob)));
+                    // As in GetFolder, a name without ".job" is kept whole.
+                    TreeNode node = new TreeNode(dir.Name.Contains(DotJob) ? dir.Name.Substring(0, dir.Name.IndexOf(DotJob)) : dir.Name);
                     FileInfo[] files = dir.GetFiles(Filter[(int)TestTypes.All]);
                     switch (tests)
                     {
