@@ -860,8 +860,9 @@ namespace LANTATOR
             return (tests);
         }
         /// <summary>
-        /// Fetches the same list file as GetTestList into a fixed local folder. Returns null when
-        /// both transfers fail or upload is cancelled.
+        /// Fetches the same list file as GetTestList into a fixed local folder and returns its path,
+        /// leaving the file there for the caller to read. Returns null when both transfers fail or
+        /// upload is cancelled.
         /// </summary>
         public string GetFilesListPath(LRSProject project, string folder) 
         {
@@ -909,7 +910,7 @@ namespace LANTATOR
             stream.Close();
             string s = ascii_encoding.GetString(buffer);
             string[] s2 = s.Split(new char[] { ' ', '\r', '\n', '/' }, StringSplitOptions.RemoveEmptyEntries);
-            info.Delete();
+            // Unlike GetTestList, the file is kept: the caller reads it at the path returned.
             ArrayList testLists = new ArrayList();
             foreach (string name in s2)
                 if (!testLists.Contains(name) && name.Contains(t1))
